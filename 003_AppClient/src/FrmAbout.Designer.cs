@@ -1,0 +1,370 @@
+namespace AppClient
+{
+    partial class FrmAbout
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmAbout));
+            this.lbl_ver = new AppControl.MyLable();
+            this.myLable1 = new AppControl.MyLable();
+            this.btn_Close = new AppControl.MyBaseButton();
+            this.pnl = new AppControl.MyPanel();
+            this.myPanel4 = new AppControl.MyPanel();
+            this.myLable4 = new AppControl.MyLable();
+            this.myLable9 = new AppControl.MyLable();
+            this.myPanel2 = new AppControl.MyPanel();
+            this.pBox = new System.Windows.Forms.PictureBox();
+            this.myLable8 = new AppControl.MyLable();
+            this.myPanel1 = new AppControl.MyPanel();
+            this.myPanel5 = new AppControl.MyPanel();
+            this.lbl_HwVer = new AppControl.MyLable();
+            this.myLable11 = new AppControl.MyLable();
+            this.myPanel3 = new AppControl.MyPanel();
+            this.lbl_ver1 = new AppControl.MyLable();
+            this.myLable7 = new AppControl.MyLable();
+            this.myLable6 = new AppControl.MyLable();
+            this.myLable5 = new AppControl.MyLable();
+            this.myLable3 = new AppControl.MyLable();
+            this.myLable2 = new AppControl.MyLable();
+            this.pnl.SuspendLayout();
+            this.myPanel4.SuspendLayout();
+            this.myPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pBox)).BeginInit();
+            this.myPanel1.SuspendLayout();
+            this.myPanel5.SuspendLayout();
+            this.myPanel3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lbl_ver
+            // 
+            this.lbl_ver.AutoSize = true;
+            this.lbl_ver.Dock = System.Windows.Forms.DockStyle.Left;
+            this.lbl_ver.Location = new System.Drawing.Point(54, 1);
+            this.lbl_ver.Name = "lbl_ver";
+            this.lbl_ver.Size = new System.Drawing.Size(35, 12);
+            this.lbl_ver.TabIndex = 1;
+            this.lbl_ver.Text = "1.0.1";
+            this.lbl_ver.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable1
+            // 
+            this.myLable1.AutoSize = true;
+            this.myLable1.Location = new System.Drawing.Point(17, 291);
+            this.myLable1.Name = "myLable1";
+            this.myLable1.Size = new System.Drawing.Size(221, 12);
+            this.myLable1.TabIndex = 0;
+            this.myLable1.Text = "Copyright © 2014 All Rights Reserved";
+            this.myLable1.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // btn_Close
+            // 
+            this.btn_Close.Location = new System.Drawing.Point(407, 282);
+            this.btn_Close.Name = "btn_Close";
+            this.btn_Close.RoundStyle = AppControl.RoundStyle.None;
+            this.btn_Close.ShowNice = true;
+            this.btn_Close.Size = new System.Drawing.Size(75, 23);
+            this.btn_Close.TabIndex = 3;
+            this.btn_Close.Text = "OK";
+            this.btn_Close.UseVisualStyleBackColor = true;
+            this.btn_Close.Click += new System.EventHandler(this.btn_Close_Click);
+            // 
+            // pnl
+            // 
+            this.pnl.Border3DStyle = AppControl.MyPanel.BorderMode.Single;
+            this.pnl.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(180)))), ((int)(((byte)(180)))), ((int)(((byte)(180)))));
+            this.pnl.Controls.Add(this.myPanel4);
+            this.pnl.Controls.Add(this.myLable9);
+            this.pnl.Controls.Add(this.myPanel2);
+            this.pnl.Controls.Add(this.myLable8);
+            this.pnl.Controls.Add(this.myPanel1);
+            this.pnl.Controls.Add(this.myLable3);
+            this.pnl.Controls.Add(this.myLable2);
+            this.pnl.Controls.Add(this.myLable1);
+            this.pnl.Controls.Add(this.btn_Close);
+            this.pnl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl.Location = new System.Drawing.Point(8, 25);
+            this.pnl.MouseWheelScroll = true;
+            this.pnl.Name = "pnl";
+            this.pnl.Padding = new System.Windows.Forms.Padding(2);
+            this.pnl.Size = new System.Drawing.Size(659, 318);
+            this.pnl.TabIndex = 5;
+            // 
+            // myPanel4
+            // 
+            this.myPanel4.AutoSize = true;
+            this.myPanel4.Border3DStyle = AppControl.MyPanel.BorderMode.None;
+            this.myPanel4.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(180)))), ((int)(((byte)(180)))), ((int)(((byte)(180)))));
+            this.myPanel4.Controls.Add(this.lbl_ver);
+            this.myPanel4.Controls.Add(this.myLable4);
+            this.myPanel4.Location = new System.Drawing.Point(18, 257);
+            this.myPanel4.MouseWheelScroll = true;
+            this.myPanel4.Name = "myPanel4";
+            this.myPanel4.Padding = new System.Windows.Forms.Padding(0);
+            this.myPanel4.Size = new System.Drawing.Size(200, 12);
+            this.myPanel4.TabIndex = 13;
+            // 
+            // myLable4
+            // 
+            this.myLable4.AutoSize = true;
+            this.myLable4.Dock = System.Windows.Forms.DockStyle.Left;
+            this.myLable4.Location = new System.Drawing.Point(1, 1);
+            this.myLable4.Name = "myLable4";
+            this.myLable4.Size = new System.Drawing.Size(53, 12);
+            this.myLable4.TabIndex = 7;
+            this.myLable4.Text = "Version:";
+            this.myLable4.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable9
+            // 
+            this.myLable9.AutoSize = true;
+            this.myLable9.Location = new System.Drawing.Point(19, 222);
+            this.myLable9.Name = "myLable9";
+            this.myLable9.Size = new System.Drawing.Size(89, 12);
+            this.myLable9.TabIndex = 13;
+            this.myLable9.Text = "DA3048,DA3088]";
+            this.myLable9.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myPanel2
+            // 
+            this.myPanel2.BackColor = System.Drawing.Color.Transparent;
+            this.myPanel2.Border3DStyle = AppControl.MyPanel.BorderMode.Single;
+            this.myPanel2.BorderColor = System.Drawing.Color.RoyalBlue;
+            this.myPanel2.Controls.Add(this.pBox);
+            this.myPanel2.Location = new System.Drawing.Point(19, 12);
+            this.myPanel2.MouseWheelScroll = true;
+            this.myPanel2.Name = "myPanel2";
+            this.myPanel2.Padding = new System.Windows.Forms.Padding(2);
+            this.myPanel2.Size = new System.Drawing.Size(225, 107);
+            this.myPanel2.TabIndex = 9;
+            // 
+            // pBox
+            // 
+            this.pBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pBox.Image = ((System.Drawing.Image)(resources.GetObject("pBox.Image")));
+            this.pBox.Location = new System.Drawing.Point(3, 3);
+            this.pBox.Name = "pBox";
+            this.pBox.Size = new System.Drawing.Size(218, 100);
+            this.pBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pBox.TabIndex = 0;
+            this.pBox.TabStop = false;
+            // 
+            // myLable8
+            // 
+            this.myLable8.AutoSize = true;
+            this.myLable8.Location = new System.Drawing.Point(17, 196);
+            this.myLable8.Name = "myLable8";
+            this.myLable8.Size = new System.Drawing.Size(233, 12);
+            this.myLable8.TabIndex = 12;
+            this.myLable8.Text = "DA3013A,DA3022A,DA3024A,DA3044,DA3046,";
+            this.myLable8.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myPanel1
+            // 
+            this.myPanel1.BackColor = System.Drawing.Color.White;
+            this.myPanel1.Border3DStyle = AppControl.MyPanel.BorderMode.Single;
+            this.myPanel1.BorderColor = System.Drawing.Color.RoyalBlue;
+            this.myPanel1.Controls.Add(this.myPanel5);
+            this.myPanel1.Controls.Add(this.myPanel3);
+            this.myPanel1.Controls.Add(this.myLable6);
+            this.myPanel1.Controls.Add(this.myLable5);
+            this.myPanel1.Location = new System.Drawing.Point(266, 12);
+            this.myPanel1.MouseWheelScroll = true;
+            this.myPanel1.Name = "myPanel1";
+            this.myPanel1.Padding = new System.Windows.Forms.Padding(2);
+            this.myPanel1.Size = new System.Drawing.Size(375, 257);
+            this.myPanel1.TabIndex = 8;
+            // 
+            // myPanel5
+            // 
+            this.myPanel5.AutoSize = true;
+            this.myPanel5.Border3DStyle = AppControl.MyPanel.BorderMode.None;
+            this.myPanel5.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(180)))), ((int)(((byte)(180)))), ((int)(((byte)(180)))));
+            this.myPanel5.Controls.Add(this.lbl_HwVer);
+            this.myPanel5.Controls.Add(this.myLable11);
+            this.myPanel5.Location = new System.Drawing.Point(13, 100);
+            this.myPanel5.MouseWheelScroll = true;
+            this.myPanel5.Name = "myPanel5";
+            this.myPanel5.Padding = new System.Windows.Forms.Padding(0);
+            this.myPanel5.Size = new System.Drawing.Size(348, 12);
+            this.myPanel5.TabIndex = 13;
+            // 
+            // lbl_HwVer
+            // 
+            this.lbl_HwVer.AutoSize = true;
+            this.lbl_HwVer.Dock = System.Windows.Forms.DockStyle.Left;
+            this.lbl_HwVer.Location = new System.Drawing.Point(108, 1);
+            this.lbl_HwVer.Name = "lbl_HwVer";
+            this.lbl_HwVer.Size = new System.Drawing.Size(35, 12);
+            this.lbl_HwVer.TabIndex = 10;
+            this.lbl_HwVer.Text = "1.0.1";
+            this.lbl_HwVer.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable11
+            // 
+            this.myLable11.AutoSize = true;
+            this.myLable11.Dock = System.Windows.Forms.DockStyle.Left;
+            this.myLable11.Location = new System.Drawing.Point(1, 1);
+            this.myLable11.Name = "myLable11";
+            this.myLable11.Size = new System.Drawing.Size(107, 12);
+            this.myLable11.TabIndex = 11;
+            this.myLable11.Text = "Hardware Version:";
+            this.myLable11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.myLable11.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myPanel3
+            // 
+            this.myPanel3.AutoSize = true;
+            this.myPanel3.Border3DStyle = AppControl.MyPanel.BorderMode.None;
+            this.myPanel3.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(180)))), ((int)(((byte)(180)))), ((int)(((byte)(180)))));
+            this.myPanel3.Controls.Add(this.lbl_ver1);
+            this.myPanel3.Controls.Add(this.myLable7);
+            this.myPanel3.Location = new System.Drawing.Point(13, 57);
+            this.myPanel3.MouseWheelScroll = true;
+            this.myPanel3.Name = "myPanel3";
+            this.myPanel3.Padding = new System.Windows.Forms.Padding(0);
+            this.myPanel3.Size = new System.Drawing.Size(348, 12);
+            this.myPanel3.TabIndex = 12;
+            // 
+            // lbl_ver1
+            // 
+            this.lbl_ver1.AutoSize = true;
+            this.lbl_ver1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.lbl_ver1.Location = new System.Drawing.Point(138, 1);
+            this.lbl_ver1.Name = "lbl_ver1";
+            this.lbl_ver1.Size = new System.Drawing.Size(35, 12);
+            this.lbl_ver1.TabIndex = 10;
+            this.lbl_ver1.Text = "1.0.1";
+            this.lbl_ver1.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable7
+            // 
+            this.myLable7.AutoSize = true;
+            this.myLable7.Dock = System.Windows.Forms.DockStyle.Left;
+            this.myLable7.Location = new System.Drawing.Point(1, 1);
+            this.myLable7.Name = "myLable7";
+            this.myLable7.Size = new System.Drawing.Size(137, 12);
+            this.myLable7.TabIndex = 11;
+            this.myLable7.Text = "DA Studio Pro Version:";
+            this.myLable7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.myLable7.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable6
+            // 
+            this.myLable6.AutoSize = true;
+            this.myLable6.Location = new System.Drawing.Point(5, 139);
+            this.myLable6.Name = "myLable6";
+            this.myLable6.Size = new System.Drawing.Size(365, 12);
+            this.myLable6.TabIndex = 9;
+            this.myLable6.Text = "============================================================";
+            this.myLable6.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable5
+            // 
+            this.myLable5.AutoSize = true;
+            this.myLable5.Location = new System.Drawing.Point(5, 19);
+            this.myLable5.Name = "myLable5";
+            this.myLable5.Size = new System.Drawing.Size(365, 12);
+            this.myLable5.TabIndex = 8;
+            this.myLable5.Text = "============================================================";
+            this.myLable5.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable3
+            // 
+            this.myLable3.AutoSize = true;
+            this.myLable3.Location = new System.Drawing.Point(17, 169);
+            this.myLable3.Name = "myLable3";
+            this.myLable3.Size = new System.Drawing.Size(221, 12);
+            this.myLable3.TabIndex = 6;
+            this.myLable3.Text = "For DA3000 [DA3013B,DA3022B,DA3024B,";
+            this.myLable3.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // myLable2
+            // 
+            this.myLable2.AutoSize = true;
+            this.myLable2.Location = new System.Drawing.Point(17, 132);
+            this.myLable2.Name = "myLable2";
+            this.myLable2.Size = new System.Drawing.Size(227, 12);
+            this.myLable2.TabIndex = 5;
+            this.myLable2.Text = "DA Studio Windows Control Application";
+            this.myLable2.TextStyle = AppControl.TextStyle.Normal;
+            // 
+            // FrmAbout
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.BorderWidth = 8;
+            this.CanResize = false;
+            this.CaptionHeight = 25;
+            this.ClientSize = new System.Drawing.Size(675, 351);
+            this.ControlBoxOffset = new System.Drawing.Point(8, 0);
+            this.Controls.Add(this.pnl);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmAbout";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "About DA Studio";
+            this.Load += new System.EventHandler(this.FrmAbout_Load);
+            this.pnl.ResumeLayout(false);
+            this.pnl.PerformLayout();
+            this.myPanel4.ResumeLayout(false);
+            this.myPanel4.PerformLayout();
+            this.myPanel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pBox)).EndInit();
+            this.myPanel1.ResumeLayout(false);
+            this.myPanel1.PerformLayout();
+            this.myPanel5.ResumeLayout(false);
+            this.myPanel5.PerformLayout();
+            this.myPanel3.ResumeLayout(false);
+            this.myPanel3.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private AppControl.MyBaseButton btn_Close;
+        private AppControl.MyLable lbl_ver;
+        private AppControl.MyLable myLable1;
+        private AppControl.MyPanel pnl;
+        private AppControl.MyLable myLable4;
+        private AppControl.MyLable myLable3;
+        private AppControl.MyLable myLable2;
+        private AppControl.MyPanel myPanel1;
+        private AppControl.MyLable myLable7;
+        private AppControl.MyLable lbl_ver1;
+        private AppControl.MyLable myLable6;
+        private AppControl.MyLable myLable5;
+        private AppControl.MyPanel myPanel2;
+        private AppControl.MyLable myLable9;
+        private AppControl.MyLable myLable8;
+        private AppControl.MyPanel myPanel3;
+        private AppControl.MyPanel myPanel4;
+        private AppControl.MyPanel myPanel5;
+        private AppControl.MyLable lbl_HwVer;
+        private AppControl.MyLable myLable11;
+        private System.Windows.Forms.PictureBox pBox;
+    }
+}
