@@ -2,7 +2,6 @@ namespace AppControl
 {
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using AppWin32;
     using System.ComponentModel;
 
     /// <summary>

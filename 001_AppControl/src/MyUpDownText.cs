@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using AppResource;
 using AppHelper;
-using AppWin32;
 
 namespace AppControl
 {

@@ -1,0 +1,16 @@
+using System;
+
+namespace DevOperate
+{
+    /// <summary>
+    /// Input mode value.
+    /// </summary>
+    [Serializable]
+    public class InputMode : ModuleValue
+    {
+        /// <summary>
+        /// Input mode.
+        /// </summary>
+        public uint Mode;
+    }
+}

@@ -1,0 +1,9 @@
+namespace DevOperate
+{
+    /// <summary>
+    /// Command "read the preset information" (function 8). It carries no values.
+    /// </summary>
+    public class ProPresetInfoGet
+    {
+    }
+}
