@@ -32,7 +32,7 @@ namespace AppClient
         /// <summary>
         /// 只读
         /// </summary>
-        public bool ReadVu
+        public override bool ReadVu
         {
             set
             {

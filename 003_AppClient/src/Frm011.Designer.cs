@@ -279,7 +279,7 @@ namespace AppClient
             this.btn_Soft.HotTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(190)))), ((int)(((byte)(239)))));
             this.btn_Soft.Image = ((System.Drawing.Image)(resources.GetObject("btn_Soft.Image")));
             this.btn_Soft.IsSelect = false;
-            this.btn_Soft.Link = LinkButton.HoverLink.None;
+            this.btn_Soft.Link = 0;
             this.btn_Soft.Location = new System.Drawing.Point(657, 21);
             this.btn_Soft.Name = "btn_Soft";
             this.btn_Soft.Size = new System.Drawing.Size(101, 27);
@@ -298,7 +298,7 @@ namespace AppClient
             this.btn_Hard.HotTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(190)))), ((int)(((byte)(239)))));
             this.btn_Hard.Image = ((System.Drawing.Image)(resources.GetObject("btn_Hard.Image")));
             this.btn_Hard.IsSelect = true;
-            this.btn_Hard.Link = LinkButton.HoverLink.None;
+            this.btn_Hard.Link = 0;
             this.btn_Hard.Location = new System.Drawing.Point(429, 21);
             this.btn_Hard.Name = "btn_Hard";
             this.btn_Hard.Size = new System.Drawing.Size(101, 27);

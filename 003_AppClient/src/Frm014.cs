@@ -261,7 +261,7 @@ namespace AppClient
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             SpeakButton spk = sender as SpeakButton;
             mess.GainList[spk.Channel].Gain.Mute = spk.Mute;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[spk.Channel], 5);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[spk.Channel], 5, false);
             Control[] ctl = this.Controls.Find(spk.Channel, true);
             if (ctl.Length == 0)
                 return;
@@ -281,7 +281,7 @@ namespace AppClient
             {
                 mess.GainList[vOut.Name].Gain.Phase = vOut.Phase;
                 mess.GainList[vOut.Name].Gain.Value = vOut.Gain;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[vOut.Name], 5);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[vOut.Name], 5, false);
                 if (AppCommon.LrLink && vOut.ChangeValue == "Gain")
                 {
                     string chn = AppCommon.GetLrOtherChn(vOut.Name);
@@ -292,14 +292,14 @@ namespace AppClient
                         // The model takes the value read back from the partner view rather than
                         // vOut.Gain directly.
                         mess.GainList[chn].Gain.Value = vOut2.Gain;
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[chn], 5);
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[chn], 5, false);
                     }
                 }
             }
             else
             {
                 mess.DelayList[vOut.Name].Delay.Time = vOut.Delay;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[vOut.Name], 5);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[vOut.Name], 5, false);
             }
         }
 

@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+
+namespace AppClient
+{
+    /// <summary>
+    /// 窗体基类: base of the main window and of the pages it hosts.
+    /// </summary>
+    public class BaseForm : Form
+    {
+        #region 构造
+        /// <summary>
+        /// Pages are hosted with a transparent BackColor (Program.cs), which a Form accepts only
+        /// with this style.
+        /// </summary>
+        public BaseForm()
+        {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+        #endregion
+
+        #region 属性
+        /// <summary>
+        /// 读取电平: a page polls the unit's levels only while this is set. FrmMain clears it on
+        /// every page before it shows the next one. Virtual so that a page hosting another page
+        /// (Frm010) can hand the flag on to it.
+        /// </summary>
+        public virtual bool ReadVu { get; set; }
+        #endregion
+    }
+}
