@@ -590,7 +590,10 @@ namespace AppControl
             }
             else
             {
-                Height = BaseText.Height;
+                // A docked box keeps the height its dock gives it: setting another one here would
+                // make the parent's layout and this method undo each other without end.
+                if (Dock == DockStyle.None)
+                    Height = BaseText.Height;
                 BaseText.Width = Width;
                 BaseText.Left = 0;
                 BaseText.Top = 0;
