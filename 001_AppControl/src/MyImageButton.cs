@@ -201,6 +201,8 @@ namespace AppControl
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
+            // Flushes the image before the text, as MyPanel flushes its background.
+            pe.Graphics.Flush();
             if (string.IsNullOrEmpty(Text)) return;
             using (StringFormat format = DrawHelper.GetStringFormat(_textAlign))
             using (SolidBrush brush = new SolidBrush(_fontColor))

@@ -44,6 +44,15 @@ namespace AppControl
         #endregion
 
         #region 重写
+        /// <summary>
+        /// Flushes the parent's background drawn behind the label, as MyPanel does.
+        /// </summary>
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            e.Graphics.Flush();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             if (_textStyle == TextStyle.None)

@@ -149,6 +149,9 @@ namespace AppClient
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
+            // Flushes the image before the text, as MyPanel flushes its background: under Mono an
+            // image without alpha that fills the whole button would otherwise hide all drawing.
+            pe.Graphics.Flush();
             if (string.IsNullOrEmpty(this.Text)) return;
             // ContentAlignment packs the columns into bit groups: 0x111 left, 0x222 centre,
             // 0x444 right; and the rows: 0x007 top, 0x070 middle, 0x700 bottom.
