@@ -235,10 +235,14 @@ public class ProgramFixture : IDisposable
     {
         Ui(() => Main.Close());
         _ui.Join();
+        // As Exit does: the link thread stops and the port closes.
+        DataSend.SendThreadClose();
+        DataSend.SendThd.Join();
         PortHelper.CloseComPort();
         if (_unit != null)
         {
             StopUnit();
+            File.Delete(_link);
         }
     }
 }

@@ -356,6 +356,7 @@ namespace AppClient
             string guid = CSysMess.CurDevRow["guid"].ToString();
             uint id = Convert.ToUInt32(item.Name);
             FrmMain frm = AppCommon.OpenForm["FrmMain"] as FrmMain;
+            CSysMess.ProjectDt.Rows.Remove(CSysMess.CurDevRow);
             frm.InitiDevice(guid, id);
             DataSend.SendThd.Resume();
         }
