@@ -285,10 +285,7 @@ public class DeviceLinkTests : IClassFixture<DeviceLinkTests.Unit>
             unlockpt(_fd);
             Assert.True(PortHelper.OpenComPort(Marshal.PtrToStringAnsi(ptsname(_fd)), 115200, 8),
                 "Mono opens a pty only with LD_PRELOAD of stubs/DspUnit/libptyshim.so");
-            if (DataSend.SendThd == null || !DataSend.SendThd.IsAlive)
-            {
-                DataSend.SendThreadStart();
-            }
+            DataSend.SendThreadStart();
         }
 
         /// <summary>
@@ -358,6 +355,8 @@ public class DeviceLinkTests : IClassFixture<DeviceLinkTests.Unit>
 
         public void Dispose()
         {
+            DataSend.SendThreadClose();
+            DataSend.SendThd.Join();
             PortHelper.CloseComPort();
             close(_fd);
         }

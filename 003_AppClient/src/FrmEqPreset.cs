@@ -110,7 +110,7 @@ namespace AppClient
                         // of a filled slot. Recall, Delete and Rename all test it.
                         item.Tag = na;
                         item.ImageIndex = 1;
-                        temdata = na.Split('\\');
+                        temdata = na.Split('\\', '/');
                         temdatas = temdata[temdata.Length - 1];
                         // The shown name is the file name up to its first dot, e.g. "Rock.Exy"
                         // gives "Rock".
@@ -159,7 +159,8 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Saving is left to FrmEqPreseta. On OK only the row's icon and text are updated here.
+        /// Saving is left to FrmEqPreseta, which replaces the slot's file. On OK the row takes the
+        /// new icon, text and file path.
         /// </summary>
         private void btn_Store_Click(object sender, EventArgs e)
         {
@@ -173,11 +174,13 @@ namespace AppClient
             frm.PresetIndex = int.Parse(item.Name);
             frm.Channel = Channel;
             frm.DevRow = DevRow;
+            frm.SavePath = item.Tag == null ? "" : item.Tag.ToString();
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.OK)
             {
                 item.ImageIndex = 1;
                 item.Text = (int.Parse(item.Name) + 1) + ":" + frm.PresetName;
+                item.Tag = frm.SavePath;
                 String temstr = LanguageHelper.AppLanguage == LanguageHelper.Language.Chinese ? "保存成功！" : "Successfully saved!!";
                 MyMessageBox.Show(temstr, tips, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -377,6 +380,7 @@ namespace AppClient
             {
                 item.ImageIndex = 1;
                 item.Text = (int.Parse(item.Name) + 1) + ":" + frm.PresetName;
+                item.Tag = frm.SavePath;
             }
         }
 
