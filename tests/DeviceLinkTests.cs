@@ -201,9 +201,10 @@ public class DeviceLinkTests : IClassFixture<DeviceLinkTests.Unit>
         {
             DataSend.DevFrameList[guid].Enqueue(FrameBuild.OnlineTest(row));
             _unit.Answer(Ok);
+            // The link sends an unanswered frame three times, then takes the unit offline.
+            DataSend.DevFrameList[guid].Enqueue(FrameBuild.OnlineTest(row));
             for (int i = 0; i < 3; i++)
             {
-                DataSend.DevFrameList[guid].Enqueue(FrameBuild.OnlineTest(row));
                 _unit.Answer(null);
             }
             WaitFor(() => seen.Count == 2);

@@ -39,11 +39,17 @@ public class ProgramFixture : IDisposable
     private readonly string _link = "/dev/ttyUSB" + Process.GetCurrentProcess().Id;
     private readonly Thread _ui;
     private Process _unit;
+    /// <summary>
+    /// SystemSet.dat as it was before the run: connecting saves the port in it.
+    /// </summary>
+    private readonly string _settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemSet.dat");
+    private readonly byte[] _savedSettings;
 
     public ProgramFixture()
     {
         // As in a new process: the device rows of earlier tests are not the program's.
         CSysMess.ProjectDt = null;
+        _savedSettings = File.Exists(_settings) ? File.ReadAllBytes(_settings) : null;
         ManualResetEvent shown = new ManualResetEvent(false);
         _ui = new Thread(() =>
         {
@@ -243,6 +249,14 @@ public class ProgramFixture : IDisposable
         {
             StopUnit();
             File.Delete(_link);
+        }
+        if (_savedSettings == null)
+        {
+            File.Delete(_settings);
+        }
+        else
+        {
+            File.WriteAllBytes(_settings, _savedSettings);
         }
     }
 }

@@ -17,9 +17,9 @@ namespace DevOperate
         /// <summary>
         /// Time a unit has to answer a frame, in ms.
         /// </summary>
-        private const int ReplyTimeout = 500;
+        private const int ReplyTimeout = 1000;
         /// <summary>
-        /// Frames in a row left unanswered before an online unit counts as offline.
+        /// Sends in a row left unanswered before an online unit counts as offline.
         /// </summary>
         private const int MaxMisses = 3;
         /// <summary>
@@ -115,33 +115,48 @@ namespace DevOperate
             foreach (KeyValuePair<string, ConcurrentQueue<DataFrame>> pair in DevFrameList)
             {
                 DataFrame frame;
-                if (!pair.Value.TryDequeue(out frame))
+                if (pair.Value.TryDequeue(out frame))
                 {
-                    continue;
+                    Send(frame);
+                    return;
                 }
-                InFlight = frame;
-                _sentAt = Environment.TickCount;
-                try
-                {
-                    PortHelper.ComPort.Write(frame.Data, 0, frame.Data.Length);
-                }
-                catch (Exception)
-                {
-                    // A closed or failing port leaves the frame unanswered.
-                    Missed(frame.Key);
-                }
-                return;
             }
         }
 
+        private static void Send(DataFrame frame)
+        {
+            InFlight = frame;
+            _sentAt = Environment.TickCount;
+            try
+            {
+                PortHelper.ComPort.Write(frame.Data, 0, frame.Data.Length);
+            }
+            catch (Exception)
+            {
+                // A closed or failing port leaves the frame unanswered.
+                Missed(frame.Key);
+            }
+        }
+
+        /// <summary>
+        /// An online unit gets an unanswered frame again, so that a late or lost reply does not
+        /// stop an ack pump; after MaxMisses unanswered sends in a row it is offline and the frame
+        /// is dropped. A unit that is offline gets each frame once.
+        /// </summary>
         private static void Missed(string key)
         {
-            InFlight = null;
             int misses;
             _misses.TryGetValue(key, out misses);
             _misses[key] = ++misses;
             DevMess mess = DataReceive.Mess(key);
-            if (misses < MaxMisses || mess == null || !mess.Online)
+            bool online = mess != null && mess.Online;
+            if (online && misses < MaxMisses)
+            {
+                Send(InFlight);
+                return;
+            }
+            InFlight = null;
+            if (!online)
             {
                 return;
             }

@@ -26,5 +26,21 @@ namespace AppClient
         /// </summary>
         public virtual bool ReadVu { get; set; }
         #endregion
+
+        #region 重写
+        /// <summary>
+        /// A page taken off the main window is hidden until it is shown again (FrmMain.AddForm
+        /// shows it). Mono disables and repaints every visible form while a dialog is open, the
+        /// pages taken off included, which took seconds for each message box.
+        /// </summary>
+        protected override void OnParentChanged(System.EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null && !TopLevel)
+            {
+                Hide();
+            }
+        }
+        #endregion
     }
 }

@@ -16,6 +16,14 @@ START, BROADCAST = 0xA5, 0xFFFF
 DISCOVER, KEEPALIVE, LEVELS, WRITE, READ_SLOT, READ_LIVE = 1, 2, 3, 5, 6, 7
 INFO, SAVE, LOAD, COPY, NAME, DELETE = 8, 9, 10, 15, 17, 18
 OK, BAD_FRAME, BAD_SLOT, NOT_HELD = 0, 1, 2, 3
+# ModIndex module -> kind (FrameBuild.cs), Param module, and its values with their struct codes
+DRC = 'Attack I Hold I Knee I Ratio f Release I Thrd f'
+LAYOUT = {'GAIN': (1, 'GAIN', 'Gain f Mute B Phase B'), 'PEQ': (2, 'PEQ', 'Bypass B Fc I Gain f Q f Type B'),
+          'HPF': (3, 'HPF', 'Bypass B Fc I Type B'), 'LPF': (3, 'LPF', 'Bypass B Fc I Type B'),
+          'NG': (4, 'NG', DRC), 'RMS_DRC': (4, 'COMP', DRC), 'PEAK_DRC': (5, 'CLIP', DRC[9:]),
+          'NG_BPS': (6, 'NG_BPS', 'Bypass I'), 'PEAK_DRC_BPS': (6, 'CLIP_BPS', 'Bypass I'),
+          'COMP_BPS': (6, 'COMP_BPS', 'Bypass I'), 'MIXER': (7, 'MIXER', 'Gain f Mute B Phase B'),
+          'DELAY': (8, 'DELAY', 'Time f Bypass B Unused1 B Unused2 B Unused3 B')}
 
 
 def frame(addr, seq, fun, body):
@@ -29,12 +37,13 @@ class Unit:
         self.slots = [None] * 32                      # slot -> {module address: (kind, values)}
         self.names = [''] * 32
         self.slots[1], self.names[1] = {}, 'Default'  # a module not held has its default value
-        self.live, self.current = {}, 1
+        self.live, self.kept, self.current = {}, {}, 1
         db = sqlite3.connect(':memory:')
         with open(sql, encoding='utf-8') as f:
             db.executescript(f.read())
-        self.modules = {(m.upper(), c): int(i) for m, c, i in db.execute(
-            'select module, channel, mdindex from ModIndex where proId=?', (proid,))}
+        rows = db.execute('select module, channel, xh, mdindex from ModIndex where proId=?', (proid,)).fetchall()
+        self.modules = {(m.upper(), c): int(i) for m, c, _, i in rows}
+        self.where = {int(i): (m.upper(), c, int(b)) for m, c, b, i in rows}
         self.defaults = {(m.upper(), t, p): v for m, t, p, v in db.execute(
             'select module, chntype, parmname, defvalue from Param where proId=?', (proid,))}
 
@@ -67,9 +76,10 @@ class Unit:
         if fun == WRITE:
             store[index] = (kind, body[4:])
             return struct.pack('<I', OK)
-        if store.get(index, (None,))[0] != kind:
+        held = store.get(index) or self.default(index)
+        if held is None or held[0] != kind:
             return struct.pack('<I', NOT_HELD)
-        return struct.pack('<I', OK) + body[:4] + store[index][1]
+        return struct.pack('<I', OK) + body[:4] + held[1]
 
     def preset(self, fun, no, rest):
         if fun == DELETE:
@@ -85,39 +95,54 @@ class Unit:
             self.slots[no], self.names[no] = dict(self.live), rest[:20].decode('latin-1').rstrip()
         elif fun == LOAD and self.slots[no] is not None:
             self.live, self.current = dict(self.slots[no]), no
-        elif fun == COPY and rest[:4] in (b'\1\0\0\0', b'\2\0\0\0'):
-            # SaveFlag 1 opens slot PresetNo for a new preset, 2 stores the live modules in it.
-            self.slots[no] = None if rest[0] == 1 else dict(self.live)
+        elif fun == COPY and rest[:4] == b'\1\0\0\0':
+            # SaveFlag 1 opens slot PresetNo for a new preset and keeps the live modules aside;
+            # 2 stores the live modules in it and takes the kept ones back.
+            self.slots[no], self.kept = None, dict(self.live)
+        elif fun == COPY and rest[:4] == b'\2\0\0\0':
+            self.slots[no], self.live = self.live, self.kept
         else:
             return struct.pack('<I', NOT_HELD if fun == LOAD else BAD_FRAME)
         return struct.pack('<I', OK)
 
-    def values(self, module, chn, chntype, fmt):
-        """The first values of a module as held live, or its defaults (gain or time, mute)."""
-        index = self.modules.get((module, chn))
-        if index in self.live:
-            return struct.unpack_from(fmt, self.live[index][1])
-        first = 'Time' if module == 'DELAY' else 'Gain'
-        mute = self.defaults.get((module, chntype, 'Bypass' if module == 'DELAY' else 'Mute'), '0')
-        if module == 'MIXER':
-            mute = '0' if chn in mute.split(',') else '1'
-        return float(self.defaults.get((module, chntype, first), 0)), int(mute)
+    def default(self, index):
+        """The kind and values of a module as the unit starts (the program's defaults), or None."""
+        module, chn, band = self.where.get(index, ('VU', '', 0))
+        if module not in LAYOUT:
+            return None
+        kind, name, fields = LAYOUT[module]
+        chntype = 'In-Out' if '-' in chn else chn.rstrip('0123456789')
+        parms, codes = fields.split()[::2], ''.join(fields.split()[1::2])
+        values = []
+        for parm, code in zip(parms, codes):
+            v = self.defaults.get((name, chntype, parm), '0')
+            if module == 'PEQ' and parm == 'Fc':
+                v = v.split(',')[band]
+            elif module == 'MIXER' and parm == 'Mute':
+                v = '0' if chn in v.split(',') else '1'
+            values.append(float(v) if code == 'f' else int(v))
+        return kind, struct.pack('<' + codes, *values)
+
+    def values(self, module, chn, fmt):
+        """The first values of a module as held live."""
+        index = self.modules[(module, chn)]
+        return struct.unpack_from(fmt, (self.live.get(index) or self.default(index))[1])
 
     def level(self, chn):
         """dB level at a metered channel of a test signal fed to each input; -inf when muted or unrouted."""
         if 'In' in chn:
             i = int(chn[2:])
-            gain, mute = self.values('GAIN', chn, 'In', '<fB')
+            gain, mute = self.values('GAIN', chn, '<fB')
             return -math.inf if mute else -16 - 4 * i + 6 * math.sin(time.time() + i) + gain
         total = 0.0
         for (m, c) in self.modules:
             if m == 'MIXER' and c.endswith('-' + chn):
-                mix, off = self.values('MIXER', c, 'In-Out', '<fB')
+                mix, off = self.values('MIXER', c, '<fB')
                 source = self.level(c.split('-')[0])
                 if not off and source > -math.inf:
                     total += 10 ** ((source + mix) / 20)
-        gain, mute = self.values('GAIN', chn, 'Out', '<fB')
-        muted = mute or self.values('DELAY', chn, 'Out', '<fB')[1]
+        gain, mute = self.values('GAIN', chn, '<fB')
+        muted = mute or self.values('DELAY', chn, '<fB')[1]
         return -math.inf if muted or total == 0 else 20 * math.log10(total) + gain
 
 
