@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DevOperate;
 
 namespace AppClient
 {
@@ -25,6 +26,21 @@ namespace AppClient
         /// (Frm010) can hand the flag on to it.
         /// </summary>
         public virtual bool ReadVu { get; set; }
+        #endregion
+
+        #region 方法
+        /// <summary>
+        /// 读取电平: queues a level request for the current unit while ReadVu is set, no
+        /// connection is being made and nothing else waits for the unit. The VU timers of the
+        /// pages call it.
+        /// </summary>
+        protected void RequestLevels()
+        {
+            if (!ReadVu || CSysMess.IsConnecting) return;
+            string guid = CSysMess.CurDevRow["guid"].ToString();
+            if (!DataSend.DevFrameList.ContainsKey(guid) || DataSend.DevFrameList[guid].Count > 0) return;
+            FrameBuild.BuildVuFrame(CSysMess.CurDevRow);
+        }
         #endregion
 
         #region 重写

@@ -177,10 +177,7 @@ namespace AppClient
         /// </summary>
         private void VuTm_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (!this.ReadVu || CSysMess.IsConnecting) return;
-            string guid = CSysMess.CurDevRow["guid"].ToString();
-            if (!DataSend.DevFrameList.ContainsKey(guid) || DataSend.DevFrameList[guid].Count > 0) return;
-            FrameBuild.BuildVuFrame(CSysMess.CurDevRow);
+            RequestLevels();
         }
 
         /// <summary>

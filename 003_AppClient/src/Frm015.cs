@@ -219,14 +219,7 @@ namespace DevOperate.ST1688A1
         /// </summary>
         private void VuTm_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            if (!ReadVu || CSysMess.IsConnecting)
-                return;
-
-            string guid = CSysMess.CurDevRow["guid"].ToString();
-            if (DataSend.DevFrameList.ContainsKey(guid) && DataSend.DevFrameList[guid].Count == 0)
-            {
-                FrameBuild.BuildVuFrame(CSysMess.CurDevRow);
-            }
+            RequestLevels();
         }
 
         /// <summary>
