@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -44,6 +45,10 @@ public class ProgramFixture : IDisposable
     /// </summary>
     private readonly string _settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemSet.dat");
     private readonly byte[] _savedSettings;
+    /// <summary>
+    /// The answers waiting for a dialog.
+    /// </summary>
+    private readonly List<System.Windows.Forms.Timer> _answers = new List<System.Windows.Forms.Timer>();
 
     public ProgramFixture()
     {
@@ -71,6 +76,7 @@ public class ProgramFixture : IDisposable
             }
         });
         _ui.SetApartmentState(ApartmentState.STA);
+        _ui.IsBackground = true;
         _ui.Start();
         Assert.True(shown.WaitOne(30000), "the main window shows");
         NotConnectBlinked = WaitUntil(() => Main.txtScr_Main.Text == "Not Connect") && WaitUntil(() => Main.txtScr_Main.Text == "");
@@ -83,12 +89,56 @@ public class ProgramFixture : IDisposable
     /// </summary>
     public T Ui<T>(Func<T> f)
     {
-        return (T)Main.Invoke(f);
+        if (!Main.InvokeRequired)
+        {
+            return f();
+        }
+        IAsyncResult call = Main.BeginInvoke(f);
+        if (!call.AsyncWaitHandle.WaitOne(60000))
+        {
+            // A dialog that no answer reached is cancelled, so that later tests go on.
+            Main.BeginInvoke((Action)CancelDialogs);
+            throw new TimeoutException("the program's window did not answer within 60 s: " + LinkState());
+        }
+        return (T)Main.EndInvoke(call);
     }
 
     public void Ui(Action a)
     {
-        Main.Invoke(a);
+        Ui<object>(() =>
+        {
+            a();
+            return null;
+        });
+    }
+
+    /// <summary>
+    /// Drops the answers still waiting and cancels the dialogs that are open, each named on the
+    /// error output.
+    /// </summary>
+    private void CancelDialogs()
+    {
+        foreach (System.Windows.Forms.Timer answer in _answers)
+        {
+            answer.Stop();
+        }
+        _answers.Clear();
+        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList())
+        {
+            Console.Error.WriteLine("dialog left open: " + dialog.GetType().Name + " " + dialog.Text);
+            dialog.DialogResult = DialogResult.Cancel;
+        }
+    }
+
+    /// <summary>
+    /// What the link was doing, for the message of a test that waited in vain.
+    /// </summary>
+    private static string LinkState()
+    {
+        DataFrame inFlight = (DataFrame)typeof(DataSend).GetField("InFlight", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        return "link thread " + DataSend.SendThd.ThreadState + ", frames queued " + DataSend.DevFrameList.Values.Sum(q => q.Count)
+            + (inFlight == null ? ", none" : ", one") + " in flight, connecting " + CSysMess.IsConnecting
+            + ", dialogs " + string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.GetType().Name + " " + f.Text));
     }
 
     /// <summary>
@@ -104,6 +154,7 @@ public class ProgramFixture : IDisposable
             }
             Thread.Sleep(100);
         }
+        Console.Error.WriteLine("waited in vain: " + LinkState());
         return false;
     }
 
@@ -129,22 +180,26 @@ public class ProgramFixture : IDisposable
     }
 
     /// <summary>
-    /// Answers the next modal dialog that the program opens (on the UI thread, while it shows).
+    /// Answers the next modal dialog that the program opens (on the UI thread, while it shows);
+    /// a dialog that showed already, or is closing, is not that one.
     /// </summary>
     public void Answering(Action<Form> answer)
     {
         Ui(() =>
         {
+            Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
             System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer { Interval = 200 };
             tm.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None && !open.Contains(f));
                 if (dialog != null)
                 {
                     tm.Stop();
+                    _answers.Remove(tm);
                     answer(dialog);
                 }
             };
+            _answers.Add(tm);
             tm.Start();
         });
     }
@@ -156,6 +211,8 @@ public class ProgramFixture : IDisposable
     /// </summary>
     public bool Connect(uint proid)
     {
+        // What a failed test left open does not stand in the way of the next one.
+        Ui(CancelDialogs);
         if (Ui(() => CSysMess.Connected))
         {
             Answering(d => d.DialogResult = DialogResult.Yes);
@@ -183,16 +240,18 @@ public class ProgramFixture : IDisposable
             DevMess mess = (DevMess)CSysMess.CurDevRow["mess"];
             return mess.Online && (uint)CSysMess.CurDevRow["proid"] == proid && !CSysMess.IsConnecting
                 && !Main.txtScr_Main.ShowBar && Main.Controls["pnl_Head"].Controls["btn_Home"].Enabled;
-        });
+        }, 60000);
     }
 
     /// <summary>
-    /// Waits until every frame queued for the current unit has been answered.
+    /// Waits until every frame queued for the current unit by now has been answered (the level
+    /// requests that the pages keep sending may follow them).
     /// </summary>
     public bool WaitSent()
     {
         FieldInfo inFlight = typeof(DataSend).GetField("InFlight", BindingFlags.Static | BindingFlags.NonPublic);
-        return WaitUntil(() => DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Count == 0 && inFlight.GetValue(null) == null);
+        DataFrame[] sent = Ui(() => DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].ToArray().Concat(new[] { (DataFrame)inFlight.GetValue(null) }).Where(f => f != null).ToArray());
+        return WaitUntil(() => !DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Any(sent.Contains) && !sent.Contains((DataFrame)inFlight.GetValue(null)));
     }
 
     /// <summary>
@@ -239,11 +298,19 @@ public class ProgramFixture : IDisposable
 
     public void Dispose()
     {
-        Ui(() => Main.Close());
-        _ui.Join();
+        Main.BeginInvoke((Action)(() =>
+        {
+            CancelDialogs();
+            Main.Close();
+        }));
+        _ui.Join(30000);
         // As Exit does: the link thread stops and the port closes.
         DataSend.SendThreadClose();
-        DataSend.SendThd.Join();
+        if ((DataSend.SendThd.ThreadState & System.Threading.ThreadState.Suspended) != 0)
+        {
+            DataSend.SendThd.Resume();
+        }
+        DataSend.SendThd.Join(10000);
         PortHelper.CloseComPort();
         if (_unit != null)
         {

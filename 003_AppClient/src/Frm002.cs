@@ -179,11 +179,6 @@ namespace AppClient
                     continue;
                 }
                 tb.PeqCount = DevMess.PeqList[tb.Name].Length;
-                tb.BarMouseUp += tb_BarMouseUp;
-                tb.PhaseButtonClick += tb_InvertButtonClick;
-                tb.UpDowClick += tb_UpDowClick;
-                tb.ValueChanged += tb_ValueChanged;
-                tb.MuteButtonClick += tb_MuteButtonClick;   
             }
         }
 

@@ -68,7 +68,7 @@ namespace AppClient
 
                 foreach (string s in aa)
                 {
-                    string[] t = s.Split('\\');
+                    string[] t = s.Split('\\', '/');
                     FiledList.Add(t[t.Length - 1].Split('.')[0], s);
                 }
             }

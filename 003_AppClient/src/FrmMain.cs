@@ -385,7 +385,7 @@ namespace AppClient
             {
                 _isDisConect = false;
                 // Pauses the send thread and drops pending frames while the port is swapped. The
-                // thread is resumed only after the port opens and a broadcast is queued.
+                // thread is resumed once a broadcast is queued, or at once if the port fails to open.
                 DataSend.SendThd.Suspend();
                 PortHelper.CloseComPort();
                 DataSend.DevFrameList.Clear();
@@ -396,8 +396,8 @@ namespace AppClient
                 {
                     string key = CSysMess.CurDevRow["guid"].ToString();
                     FrameBuild.Broadcast(key);
-                    DataSend.SendThd.Resume();
                 }
+                DataSend.SendThd.Resume();
             }
             else
             {
