@@ -49,6 +49,10 @@ public class ProgramFixture : IDisposable
     /// The answers waiting for a dialog.
     /// </summary>
     private readonly List<System.Windows.Forms.Timer> _answers = new List<System.Windows.Forms.Timer>();
+    /// <summary>
+    /// True from a call into the window that timed out until the window runs calls again.
+    /// </summary>
+    private volatile bool _stuck;
 
     public ProgramFixture()
     {
@@ -93,11 +97,24 @@ public class ProgramFixture : IDisposable
         {
             return f();
         }
+        for (int waited = 0; _stuck; waited += 100)
+        {
+            if (waited >= 10000)
+            {
+                throw new TimeoutException("the program's window is still busy");
+            }
+            Thread.Sleep(100);
+        }
         IAsyncResult call = Main.BeginInvoke(f);
         if (!call.AsyncWaitHandle.WaitOne(60000))
         {
             // A dialog that no answer reached is cancelled, so that later tests go on.
-            Main.BeginInvoke((Action)CancelDialogs);
+            _stuck = true;
+            Main.BeginInvoke((Action)(() =>
+            {
+                CancelDialogs();
+                _stuck = false;
+            }));
             throw new TimeoutException("the program's window did not answer within 60 s: " + LinkState());
         }
         return (T)Main.EndInvoke(call);
@@ -123,7 +140,7 @@ public class ProgramFixture : IDisposable
             answer.Stop();
         }
         _answers.Clear();
-        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList())
+        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(d => d.Modal && d.Visible).ToList())
         {
             Console.Error.WriteLine("dialog left open: " + dialog.GetType().Name + " " + dialog.Text);
             dialog.DialogResult = DialogResult.Cancel;
