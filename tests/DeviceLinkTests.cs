@@ -172,6 +172,7 @@ public class DeviceLinkTests : IClassFixture<DeviceLinkTests.Unit>
             Assert.Equal(0f, mess.GainList["In0"].Gain.Value);
             _unit.Send(good);
             _unit.Send(good);
+            WaitFor(() => acks > 0);
             Thread.Sleep(200);
         }
         finally
