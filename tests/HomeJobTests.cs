@@ -15,7 +15,7 @@ using static HomeSteps;
 /// driven on one product; another product's panel only where its code differs.
 /// </summary>
 [Collection("Program")]
-public class HomeJobTests : IDisposable
+public class HomeJobTests
 {
     private const uint Car4x8 = 0x01020B03;
     private const uint Car6x8 = 0x01020701;
@@ -25,28 +25,10 @@ public class HomeJobTests : IDisposable
     /// The text of the last message box answered by Reply.
     /// </summary>
     private string _shown;
-    /// <summary>
-    /// SystemSet.dat as the test found it: connecting saves the port in it.
-    /// </summary>
-    private readonly string _systemSetPath = Path.Combine(Application.StartupPath, "SystemSet.dat");
-    private readonly byte[] _systemSet;
 
     public HomeJobTests(ProgramFixture app)
     {
         _app = app;
-        _systemSet = File.Exists(_systemSetPath) ? File.ReadAllBytes(_systemSetPath) : null;
-    }
-
-    public void Dispose()
-    {
-        if (_systemSet == null)
-        {
-            File.Delete(_systemSetPath);
-        }
-        else
-        {
-            File.WriteAllBytes(_systemSetPath, _systemSet);
-        }
     }
 
     private DevMess Mess

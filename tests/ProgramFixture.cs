@@ -148,13 +148,20 @@ public class ProgramFixture : IDisposable
     }
 
     /// <summary>
+    /// The frame that the link thread has sent and not yet seen answered.
+    /// </summary>
+    private static DataFrame InFlight
+    {
+        get { return (DataFrame)typeof(DataSend).GetField("InFlight", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null); }
+    }
+
+    /// <summary>
     /// What the link was doing, for the message of a test that waited in vain.
     /// </summary>
     private static string LinkState()
     {
-        DataFrame inFlight = (DataFrame)typeof(DataSend).GetField("InFlight", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         return "link thread " + DataSend.SendThd.ThreadState + ", frames queued " + DataSend.DevFrameList.Values.Sum(q => q.Count)
-            + (inFlight == null ? ", none" : ", one") + " in flight, connecting " + CSysMess.IsConnecting
+            + (InFlight == null ? ", none" : ", one") + " in flight, connecting " + CSysMess.IsConnecting
             + ", dialogs " + string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.GetType().Name + " " + f.Text));
     }
 
@@ -266,9 +273,12 @@ public class ProgramFixture : IDisposable
     /// </summary>
     public bool WaitSent()
     {
-        FieldInfo inFlight = typeof(DataSend).GetField("InFlight", BindingFlags.Static | BindingFlags.NonPublic);
-        DataFrame[] sent = Ui(() => DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].ToArray().Concat(new[] { (DataFrame)inFlight.GetValue(null) }).Where(f => f != null).ToArray());
-        return WaitUntil(() => !DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Any(sent.Contains) && !sent.Contains((DataFrame)inFlight.GetValue(null)));
+        DataFrame[] sent = Ui(() => DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Concat(new[] { InFlight }).Where(f => f != null).ToArray());
+        bool answered = WaitUntil(() => !DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Any(sent.Contains) && !sent.Contains(InFlight));
+        // The link thread takes a frame off the queue just before it sends it, and writes a
+        // reply's values into the device just after it marks the frame answered.
+        Thread.Sleep(100);
+        return answered;
     }
 
     /// <summary>
