@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AppClient;
 using AppControl;
@@ -119,6 +121,21 @@ public class PresetJobTests
     }
 
     /// <summary>
+    /// The Preset page shows its rows when it is opened again after another page (its full-size
+    /// picture box covered them from the second time on, a moment after they had shown).
+    /// </summary>
+    [Fact]
+    public void PresetPage_OpenedAgainAfterAnotherPage_ShowsItsRows()
+    {
+        Assert.True(_app.Connect(Proid));
+        ShowPresets("btn_Hard");
+        _app.Press("btn_Home");
+        ShowPresets("btn_Hard");
+        Thread.Sleep(2000);
+        Assert.True(_app.WaitUntil(TileShown, 5000));
+    }
+
+    /// <summary>
     /// Types a noise gate threshold for all inputs on the Advance page, as a user does.
     /// </summary>
     private void SetThreshold(float value)
@@ -151,6 +168,25 @@ public class PresetJobTests
     {
         _app.Press("btn_Preset");
         _app.Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_app.Page.Controls.Find(view, true)[0], new object[] { EventArgs.Empty }));
+    }
+
+    /// <summary>
+    /// True when the screen shows the "+" tile of the SAVE row: its centre is not the colour of
+    /// the row beside it.
+    /// </summary>
+    private bool TileShown()
+    {
+        Control tile = Tile("pnl_Save", "ibtn");
+        Rectangle r = tile.RectangleToScreen(tile.ClientRectangle);
+        r.Inflate(4, 4);
+        using (Bitmap shot = new Bitmap(r.Width, r.Height))
+        {
+            using (Graphics g = Graphics.FromImage(shot))
+            {
+                g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+            }
+            return shot.GetPixel(r.Width / 2, r.Height / 2) != shot.GetPixel(r.Width - 1, r.Height / 2);
+        }
     }
 
     private MyImageButton Tile(string row, string name)

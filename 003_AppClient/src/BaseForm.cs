@@ -47,7 +47,9 @@ namespace AppClient
         /// <summary>
         /// A page taken off the main window is hidden until it is shown again (FrmMain.AddForm
         /// shows it). Mono disables and repaints every visible form while a dialog is open, the
-        /// pages taken off included, which took seconds for each message box.
+        /// pages taken off included, which took seconds for each message box. A page put back
+        /// gets new windows from Mono, which leaves the old windows of its children above the new
+        /// ones (Frm011's full-page pBox then covered its rows), so the new windows are raised.
         /// </summary>
         protected override void OnParentChanged(System.EventArgs e)
         {
@@ -56,6 +58,27 @@ namespace AppClient
             {
                 Hide();
             }
+            else if (Parent != null && IsHandleCreated)
+            {
+                RaiseChildren(this);
+            }
+        }
+
+        /// <summary>
+        /// Raises the windows of c's children and of theirs, each in its z-order: the last child
+        /// is brought to the front as often as there are children, which leaves their order as it
+        /// was.
+        /// </summary>
+        private static void RaiseChildren(Control c)
+        {
+            c.SuspendLayout();
+            for (int i = 0; i < c.Controls.Count; i++)
+            {
+                Control child = c.Controls[c.Controls.Count - 1];
+                child.BringToFront();
+                RaiseChildren(child);
+            }
+            c.ResumeLayout(false);
         }
         #endregion
     }
