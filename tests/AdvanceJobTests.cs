@@ -41,6 +41,7 @@ public class AdvanceJobTests
             _app.Ui(() => Find<MyImageButton>("btn_Lang").PerformClick());
             _app.PickMenu(other);
             Assert.Contains(other == "L001" ? "日期" : "Date", Find<Control>("lbl_ver1").Text);
+            Assert.Equal(other == "L001" ? "系统语言" : "Language", Find<Control>("myLable1").Text);
             Assert.Equal(other, ((SystemSet)ObjHelper.DeserializeObject(File.ReadAllBytes(file))).SysLang);
             _app.Press("btn_Delay");
             Assert.NotEqual(caption, _app.Ui(() => _app.Page.Controls["Out0"].Text));
@@ -59,6 +60,7 @@ public class AdvanceJobTests
                 File.WriteAllBytes(file, kept);
             }
         }
+        Assert.Equal(before == "L001" ? "系统语言" : "Language", Find<Control>("myLable1").Text);
     }
 
     [Fact]

@@ -254,7 +254,7 @@ public class HomeJobTests
         CFreqSelect lockButton = left.Get<CFreqSelect>("btn_Lock");
         Unlock(left);
         Assert.Equal(Text("M0019"), PressAnswering(left, "btn_Lock", DialogResult.Yes));
-        Assert.Equal(AppCommon.GetText("C0045"), _app.Ui(() => lockButton.Text));
+        Assert.Equal(CSysMess.SysLang == "L002" ? "Unlock" : "解锁配置", _app.Ui(() => lockButton.Text));
         _app.Answering(Reply(DialogResult.OK));
         _app.Ui(() => ChooseRole(left, "Out4", "ts_1_0", "rlhfc"));
         Assert.Equal(Text("M0018"), _shown);
@@ -262,7 +262,7 @@ public class HomeJobTests
         Assert.Equal("", _app.Ui(() => left.Get<OutSource>("Out4").FiledName));
 
         Assert.Equal(Text("M0020"), PressAnswering(left, "btn_Lock", DialogResult.Yes));
-        Assert.Equal(AppCommon.GetText("C0044"), _app.Ui(() => lockButton.Text));
+        Assert.Equal(CSysMess.SysLang == "L002" ? "Lock" : "锁定配置", _app.Ui(() => lockButton.Text));
         _app.Ui(() => ChooseRole(left, "Out4", "ts_1_0", "rlhfc"));
         AssertHeldRole("Out4", 1, 0, 3);
     }

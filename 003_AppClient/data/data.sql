@@ -147,6 +147,9 @@ INSERT INTO LangType VALUES ('L001', '简体中文'), ('L002', 'English');
 
 -- Texts: C codes under frm 'Control', message (M) and title (T) codes under frm 'FrmMessBox',
 -- all with texttype 2 as AppCommon.GetText asks. An output name is site + side + band text.
+-- Under a form's Name, the Chinese designer texts that AppCommon.SetText translates, cname being
+-- the control's Name. No row needs tptext or lbltext: these buttons have no tooltip and an
+-- OutSource has no inner labels.
 CREATE TABLE SysLang (langid TEXT, frm TEXT, cname TEXT, ctext TEXT, tptext TEXT, lbltext TEXT, texttype INTEGER);
 CREATE TEMP TABLE Txt (frm TEXT, cname TEXT, zh TEXT, en TEXT);
 INSERT INTO Txt VALUES
@@ -170,8 +173,8 @@ INSERT INTO Txt VALUES
  ('Control', 'C0031', '左右联调', 'L/R Link'),
  ('Control', 'C0032', '取消联调', 'L/R Unlink'),
  ('Control', 'C0033', '日期', 'Date'),
- ('Control', 'C0044', '解锁配置', 'Unlocked'),
- ('Control', 'C0045', '锁定配置', 'Locked'),
+ ('Control', 'C0044', '锁定配置', 'Lock'),
+ ('Control', 'C0045', '解锁配置', 'Unlock'),
  ('Control', 'C0048', '前', 'Front'),
  ('Control', 'C0049', '后', 'Rear'),
  ('Control', 'C0050', '中置', 'Centre'),
@@ -205,6 +208,59 @@ INSERT INTO Txt VALUES
  ('FrmMessBox', 'M0029', '该工厂预设不属于当前型号！', 'This factory file is for another model.'),
  ('FrmMessBox', 'T0001', '提示', 'Tips'),
  ('FrmMessBox', 'T0002', '询问', 'Question'),
- ('FrmMessBox', 'T0003', '警告', 'Warning');
+ ('FrmMessBox', 'T0003', '警告', 'Warning'),
+ -- Frm006: Home page, output roles of the 4x8.
+ ('Frm006', 'myImageButton7', '输出模式', 'Output Mode'),
+ ('Frm006', 'Out7', '未定义', 'Undefined'),
+ ('Frm006', 'Out6', '未定义', 'Undefined'),
+ ('Frm006', 'Out5', '未定义', 'Undefined'),
+ ('Frm006', 'Out4', '未定义', 'Undefined'),
+ ('Frm006', 'Out3', '未定义', 'Undefined'),
+ ('Frm006', 'Out2', '未定义', 'Undefined'),
+ ('Frm006', 'Out1', '未定义', 'Undefined'),
+ ('Frm006', 'Out0', '未定义', 'Undefined'),
+ ('Frm006', 'btn_Save', '保存配置', 'Save'),
+ ('Frm006', 'btn_Load', '载入配置', 'Load'),
+ ('Frm006', 'btn_RLToget', '左右联调', 'L/R Link'),
+ ('Frm006', 'btn_Reset', '恢复默认', 'Default'),
+ ('Frm006', 'btn_Clear', '清空配置', 'Clear'),
+ ('Frm006', 'btn_Lock', '解锁配置', 'Unlock'),
+ -- Frm007: Home page, output roles of the 6x8.
+ ('Frm007', 'myImageButton7', '输出模式', 'Output Mode'),
+ ('Frm007', 'Out7', '未定义', 'Undefined'),
+ ('Frm007', 'Out6', '未定义', 'Undefined'),
+ ('Frm007', 'Out5', '未定义', 'Undefined'),
+ ('Frm007', 'Out4', '未定义', 'Undefined'),
+ ('Frm007', 'Out3', '未定义', 'Undefined'),
+ ('Frm007', 'Out2', '未定义', 'Undefined'),
+ ('Frm007', 'Out1', '未定义', 'Undefined'),
+ ('Frm007', 'Out0', '未定义', 'Undefined'),
+ ('Frm007', 'btn_Save', '保存配置', 'Save'),
+ ('Frm007', 'btn_Load', '载入配置', 'Load'),
+ ('Frm007', 'btn_RLToget', '左右联调', 'L/R Link'),
+ ('Frm007', 'btn_Reset', '恢复默认', 'Default'),
+ ('Frm007', 'btn_Clear', '清空配置', 'Clear'),
+ ('Frm007', 'btn_Lock', '解锁配置', 'Unlock'),
+ -- Frm012: Advance page.
+ ('Frm012', 'myLable5', '设备选择', 'Device'),
+ ('Frm012', 'myLable4', '启控电平', 'Threshold'),
+ ('Frm012', 'btn_ngOn', '已关闭', 'OFF'),
+ ('Frm012', 'myLable3', '噪声门', 'Noise Gate'),
+ ('Frm012', 'btn_Load', '导入', 'Import'),
+ ('Frm012', 'btn_Make', '导出', 'Export'),
+ ('Frm012', 'myLable2', '工厂预设', 'Factory Preset'),
+ ('Frm012', 'myLable1', '系统语言', 'Language'),
+ -- Frm013: Home page, output roles of the 2x4.
+ ('Frm013', 'myImageButton7', '输出模式', 'Output Mode'),
+ ('Frm013', 'Out3', '未定义', 'Undefined'),
+ ('Frm013', 'Out2', '未定义', 'Undefined'),
+ ('Frm013', 'Out1', '未定义', 'Undefined'),
+ ('Frm013', 'Out0', '未定义', 'Undefined'),
+ ('Frm013', 'btn_Save', '保存配置', 'Save'),
+ ('Frm013', 'btn_Load', '载入配置', 'Load'),
+ ('Frm013', 'btn_RLToget', '左右联调', 'L/R Link'),
+ ('Frm013', 'btn_Reset', '恢复默认', 'Default'),
+ ('Frm013', 'btn_Clear', '清空配置', 'Clear'),
+ ('Frm013', 'btn_Lock', '解锁配置', 'Unlock');
 INSERT INTO SysLang (langid, frm, cname, ctext, texttype) SELECT 'L001', frm, cname, zh, 2 FROM Txt;
 INSERT INTO SysLang (langid, frm, cname, ctext, texttype) SELECT 'L002', frm, cname, en, 2 FROM Txt;
