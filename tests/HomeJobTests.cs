@@ -10,9 +10,11 @@ using Xunit;
 using static HomeSteps;
 
 /// <summary>
-/// The jobs of the Home page (JOBS.md 6-16) as a user does them: the channel strips and speaker
-/// map of Frm005/Frm014, and the roles, link and mixer of Frm006/Frm007/Frm013. Each job is
-/// driven on one product; another product's panel only where its code differs.
+/// The jobs of the Home page as a user does them: levels, gain, polarity and delay on the channel
+/// strips and muting through the speaker map (Frm005/Frm014); an output's role, clearing,
+/// restoring and locking the roles, saving and loading a roles file, the left/right link and the
+/// mixer's crosspoints (Frm006/Frm007/Frm013). Each job is driven on one product; another
+/// product's panel only where its code differs.
 /// </summary>
 [Collection("Program")]
 public class HomeJobTests
@@ -78,7 +80,7 @@ public class HomeJobTests
     }
 
     /// <summary>
-    /// Restores the product's default roles (job 11).
+    /// Restores the product's default roles.
     /// </summary>
     private void ResetRoles(Form left)
     {

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using AppControl;
 using DevOperate;
 using Xunit;
 
@@ -36,6 +37,8 @@ public class LimitPageTests
                 Wheel(strip.Controls[0].Controls.Find("txt_Release", true)[0], 5);
                 ((Button)strip.Controls[0].Controls.Find("btn_ByPass", true)[0]).PerformClick();
                 Wheel(strip.Controls[1].Controls.Find("txt_Ratio", true)[0], 3);
+                // The compressor starts bypassed.
+                ((Button)strip.Controls[1].Controls.Find("btn_ByPass", true)[0]).PerformClick();
             });
 
             PeakDrc clip = _app.Held<PeakDrc>(mess.ClipList[chn]);
@@ -43,7 +46,23 @@ public class LimitPageTests
             Assert.Equal(205u, clip.Release);
             Assert.Equal(1u, _app.Held<Bypass>(mess.ClipBypassList[chn]).BpValue);
             Assert.Equal(2.3, _app.Held<RmsDrc>(mess.CompList[chn]).Ratio, 3);
+            Assert.Equal(0u, _app.Held<Bypass>(mess.CompBypassList[chn]).BpValue);
         }
+
+        // After the unit (the 2 x 4, connected last) comes back, the program reads its settings
+        // afresh: the compressor of its last output is shown on.
+        _app.UnitAnswers(false);
+        try
+        {
+            Assert.True(_app.WaitUntil(() => !CSysMess.Connected));
+        }
+        finally
+        {
+            _app.UnitAnswers(true);
+        }
+        Assert.True(_app.WaitUntil(() => CSysMess.Connected && !_app.Main.txtScr_Main.ShowBar, 60000));
+        _app.Press("btn_Limit");
+        Assert.False(_app.Ui(() => ((MyDrcControl)_app.Page.Controls.Find("Out3", true)[0].Controls[1]).IsByPass));
     }
 
     /// <summary>

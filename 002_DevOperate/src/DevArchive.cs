@@ -41,6 +41,7 @@ namespace DevOperate
         public ProPeq[,] OutPeqList;
         public ProPeakDrc[] ClipList;
         public ProBypass[] ClipBypassList;
+        public ProBypass[] CompBypassList;
         /// <summary>
         /// Null when the device has no compressor.
         /// </summary>

@@ -829,6 +829,7 @@ namespace AppClient
             ary.NoiseGateList = new ProRmsDrc[dm.InputNum];
             ary.ClipList = new ProPeakDrc[dm.OutputNum];
             ary.ClipBypassList = new ProBypass[dm.OutputNum];
+            ary.CompBypassList = new ProBypass[dm.OutputNum];
             if (dm.CompList.Keys.Count > 0)
             {
                 ary.CompList = new ProRmsDrc[dm.OutputNum];
@@ -872,6 +873,7 @@ namespace AppClient
                 if (dm.CompList.ContainsKey(chn))
                 {
                     ary.CompList[i] = dm.CompList[chn].Clone() as ProRmsDrc;
+                    ary.CompBypassList[i] = dm.CompBypassList[chn].Clone() as ProBypass;
                 }
                 ary.HpfList[i] = dm.HpfList[chn].Clone() as ProHlpf;
                 ary.LpfList[i] = dm.LpfList[chn].Clone() as ProHlpf;
@@ -1271,6 +1273,7 @@ namespace AppClient
                 if (dm.CompList.ContainsKey(chn))
                 {
                     dm.CompList[chn].RmsDrc = arc.CompList[j].RmsDrc.Clone() as RmsDrc;
+                    dm.CompBypassList[chn].Bypass = arc.CompBypassList[j].Bypass.Clone() as Bypass;
                 }
                 //时延
                 dm.DelayList[chn].Delay = arc.OutDelayList[j].Delay.Clone() as Delay;
@@ -1350,8 +1353,8 @@ namespace AppClient
         {
             // PresetIndex is set to presetIndex only while frames are built and reset to 0 at the
             // end. If BuildFrame throws, it stays at presetIndex. Frames are only queued, in this
-            // order: preset names, clip bypass, clip, compressor, delay, gain, HPF, LPF, mixer,
-            // gate bypass, gate, PEQ, input modes, then sine, white and pink noise.
+            // order: preset names, clip bypass, clip, compressor, compressor bypass, delay, gain,
+            // HPF, LPF, mixer, gate bypass, gate, PEQ, input modes, then sine, white and pink noise.
             DevMess dm = dr["mess"] as DevMess;
             Queue<DataFrame> func = new Queue<DataFrame>();
             dm.PresetIndex = presetIndex;
@@ -1387,6 +1390,11 @@ namespace AppClient
             foreach (string chn in dm.CompList.Keys)
             {
                 DataFrame dfr = FrameBuild.BuildFrame(dr, dm.CompList[chn], funIndex);
+                func.Enqueue(dfr);
+            }
+            foreach (string chn in dm.CompBypassList.Keys)
+            {
+                DataFrame dfr = FrameBuild.BuildFrame(dr, dm.CompBypassList[chn], funIndex);
                 func.Enqueue(dfr);
             }
             //时延

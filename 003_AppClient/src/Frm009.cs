@@ -134,6 +134,7 @@ namespace AppClient
                 txt.MinValue = float.Parse(row["minvalue"].ToString());
                 txt.Increment = float.Parse(row["step"].ToString());
                 txt.BackColor = SystemColors.Window;
+                txt.ForeColor = SystemColors.WindowText;
             }
         }
 
