@@ -50,7 +50,8 @@ public class LimitPageTests
         }
 
         // After the unit (the 2 x 4, connected last) comes back, the program reads its settings
-        // afresh: the compressor of its last output is shown on.
+        // afresh into a new device model: the compressor of its last output is shown on.
+        DevMess before = _app.Mess;
         _app.UnitAnswers(false);
         try
         {
@@ -60,7 +61,7 @@ public class LimitPageTests
         {
             _app.UnitAnswers(true);
         }
-        Assert.True(_app.WaitUntil(() => CSysMess.Connected && !_app.Main.txtScr_Main.ShowBar, 60000));
+        Assert.True(_app.WaitUntil(() => CSysMess.CurDevRow["mess"] != before && !CSysMess.IsConnecting && !_app.Main.txtScr_Main.ShowBar, 60000));
         _app.Press("btn_Limit");
         Assert.False(_app.Ui(() => ((MyDrcControl)_app.Page.Controls.Find("Out3", true)[0].Controls[1]).IsByPass));
     }
