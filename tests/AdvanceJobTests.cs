@@ -33,6 +33,11 @@ public class AdvanceJobTests
         byte[] kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
         string before = CSysMess.SysLang;
         string other = before == "L001" ? "L002" : "L001";
+        // Car DSP 4x8, with left and right linked (Frm007a: OK).
+        _app.Home(0x01020B03);
+        CFreqSelect link = _app.Left().Get<CFreqSelect>("btn_RLToget");
+        _app.Answering(d => d.Get<Button>("btn_Ok").PerformClick());
+        _app.Ui(() => link.PerformClick());
         _app.Press("btn_Delay");
         string caption = _app.Ui(() => _app.Page.Controls["Out0"].Text);
         _app.Press("btn_Advance");
@@ -42,6 +47,7 @@ public class AdvanceJobTests
             _app.PickMenu(other);
             Assert.Contains(other == "L001" ? "日期" : "Date", Find<Control>("lbl_ver1").Text);
             Assert.Equal(other == "L001" ? "系统语言" : "Language", Find<Control>("myLable1").Text);
+            Assert.Equal(other == "L001" ? "取消联调" : "L/R Unlink", _app.Ui(() => link.Text));
             Assert.Equal(other, ((SystemSet)ObjHelper.DeserializeObject(File.ReadAllBytes(file))).SysLang);
             _app.Press("btn_Delay");
             Assert.NotEqual(caption, _app.Ui(() => _app.Page.Controls["Out0"].Text));
@@ -51,6 +57,7 @@ public class AdvanceJobTests
             _app.Press("btn_Advance");
             _app.Ui(() => Find<MyImageButton>("btn_Lang").PerformClick());
             _app.PickMenu(before);
+            _app.Ui(() => link.PerformClick());
             if (kept == null)
             {
                 File.Delete(file);

@@ -1478,6 +1478,8 @@ namespace AppClient
 
             // The button reads C0045 while locked and C0044 while unlocked.
             this.btn_Lock.Text = this.currOut.IsLock ? AppCommon.GetText("C0045") : AppCommon.GetText("C0044");
+            this.btn_RLToget.Text =
+                AppCommon.LrLink ? AppCommon.GetText("C0032") : AppCommon.GetText("C0031");
             this.SetMenuText();
         }
 

@@ -238,6 +238,7 @@ namespace AppClient
             // The lock flag is set on all outputs together, so currOut's flag stands for all of
             // them.
             btn_Lock.Text = currOut.IsLock ? AppCommon.GetText("C0045") : AppCommon.GetText("C0044");
+            btn_RLToget.Text = AppCommon.LrLink ? AppCommon.GetText("C0032") : AppCommon.GetText("C0031");
             SetMenuText();
         }
 

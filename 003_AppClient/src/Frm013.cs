@@ -1270,6 +1270,7 @@ namespace AppClient
             }
             // The lock button text follows currOut.IsLock, which is shared by all outputs.
             btn_Lock.Text = currOut.IsLock ? AppCommon.GetText("C0045") : AppCommon.GetText("C0044");
+            btn_RLToget.Text = AppCommon.LrLink ? AppCommon.GetText("C0032") : AppCommon.GetText("C0031");
             #endregion
 
             SetMenuText();
