@@ -221,6 +221,8 @@ namespace AppControl
                     _selectedIndex = value;
 					_selectedItem = _items[_selectedIndex];
 					_selectedName = _items[_selectedIndex].Name;
+					for (int i = 0; i < _items.Count; i++)
+						_items[i].IsSelect = (i == _selectedIndex);
 				
 
 				Invalidate(false);
@@ -240,7 +242,7 @@ namespace AppControl
 				return _selectedName;
 			}
 			// A name that matches no item leaves the selection unchanged. The first match wins
-			// when names repeat. No repaint or event follows.
+			// when names repeat. No event follows.
 			set
 			{ 
 				if ( _items == null )
@@ -252,6 +254,9 @@ namespace AppControl
 						_selectedName =  value;
 						_selectedIndex =i ;
 						_selectedItem = _items[i];
+						for (int j = 0; j < _items.Count; j++)
+							_items[j].IsSelect = (j == i);
+						Invalidate(false);
 						return;
 					}
 				}
