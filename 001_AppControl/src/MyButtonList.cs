@@ -190,9 +190,11 @@ namespace AppControl
                 // will throw on the indexer below.
                 if (value >= _items.Count) return;
 
+                bool changed = _selectedItem != _items[value];
                 _selectedIndex = value;
                 _selectedItem = _items[_selectedIndex];
                 _selectedName = _items[_selectedIndex].Name;
+                UpdateSelection(changed);
             }
         }
 
@@ -213,9 +215,11 @@ namespace AppControl
                 {
                     if (_items[i].Name == value)
                     {
+                        bool changed = _selectedItem != _items[i];
                         _selectedName = value;
                         _selectedIndex = i;
                         _selectedItem = _items[i];
+                        UpdateSelection(changed);
                         return;
                     }
                 }
@@ -620,6 +624,20 @@ namespace AppControl
         {
             EventHandler handler = Events[EventSelectedIndexChanged] as EventHandler;
             if (handler != null) handler(this, e);
+        }
+
+        private void UpdateSelection(bool changed)
+        {
+            for (int i = 0; i < _items.Count; i++)
+            {
+                if (!_multiSelect || i == _selectedIndex) _items[i].IsSelect = i == _selectedIndex;
+            }
+            if (changed)
+            {
+                OnSelectedItemChanged(EventArgs.Empty);
+                OnSelectedIndexChanged(EventArgs.Empty);
+            }
+            Invalidate();
         }
 
         protected override void OnSizeChanged(EventArgs e)
