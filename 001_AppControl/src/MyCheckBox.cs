@@ -70,12 +70,19 @@ namespace AppControl
                 switch (CheckState)
                 {
                     case System.Windows.Forms.CheckState.Checked:
+                        using (var bmp_tick = AssemblyHelper.GetImage(ControlMess.AppStyle + ".CheckBox.tick_normal.png"))
+                            g.DrawImage(bmp_tick, ImageRect);
                         break;
                     case System.Windows.Forms.CheckState.Indeterminate:
+                        using (var bmp_tick = AssemblyHelper.GetImage(ControlMess.AppStyle + ".CheckBox.tick_normal.png"))
+                            g.DrawImage(bmp_tick, ImageRect);
+                        using (var bmp_mark = AssemblyHelper.GetImage(ControlMess.AppStyle + ".CheckBox._tick_highlight.png"))
+                            g.DrawImage(bmp_mark, ImageRect);
                         break;
                     case System.Windows.Forms.CheckState.Unchecked:
-                        var bmp_normal1 = new Bitmap(AssemblyHelper.GetImage(ControlMess.AppStyle + ".CheckBox.normal.png"));
-                        g.DrawImage(bmp_normal1, ImageRect);
+                        using (var img_normal1 = AssemblyHelper.GetImage(ControlMess.AppStyle + ".CheckBox.normal.png"))
+                        using (var bmp_normal1 = new Bitmap(img_normal1))
+                            g.DrawImage(bmp_normal1, ImageRect);
                         break;
                 }
             }
