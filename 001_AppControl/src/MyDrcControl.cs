@@ -1204,7 +1204,6 @@ namespace AppControl
             // divided by 100 before it is formatted.
             string strFormat = "0.".PadRight(txt_Thrd.Places + 2, '0');
             _thrdValue = float.Parse((tBar.Value / 100f).ToString(strFormat));
-            _thrdValue = tBar.Value / 100;
             int oldValue = (int)txt_Thrd.Value;
 
             //滚动条滑块上改变了值
