@@ -456,9 +456,9 @@ namespace AppControl
             set
             {
                 this.txt_Q.Value = value;
-                if (Array.IndexOf(this.cob_SlvQ.Items, this.txt_Q.Value.ToString("0.00")) > -1)
+                if (Array.IndexOf(this.cob_SlvQ.Items, this.txt_Q.Value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)) > -1)
                 {
-                    this.cob_SlvQ.Text = this.txt_Q.Value.ToString("0.00");
+                    this.cob_SlvQ.Text = this.txt_Q.Value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }
@@ -959,10 +959,10 @@ namespace AppControl
         private void cob_SlvQ_MyTextChanged(object sender, EventArgs e)
         {
             float oldQValue = this.txt_Q.Value;
-            float curQValue = float.Parse(this.cob_SlvQ.Text);
+            float curQValue = float.Parse(this.cob_SlvQ.Text, System.Globalization.CultureInfo.InvariantCulture);
             if (curQValue == oldQValue)
                 return;
-            this.txt_Q.Value = float.Parse(this.cob_SlvQ.Text);
+            this.txt_Q.Value = float.Parse(this.cob_SlvQ.Text, System.Globalization.CultureInfo.InvariantCulture);
             this._changeValue = ValueType.Q;
             if (this.QValueChangedEvent != null)
             {
