@@ -65,6 +65,8 @@ namespace AppControl
         public MyHighLowTextBar()
         {
             InitializeComponent();
+            this.MaxValue = _maxValue;
+            this.MinValue = _minValue;
 
             this.tBar.Scroll += new System.EventHandler(this.tBar_Scroll);
             this.tBar.MouseUp += new MouseEventHandler(this.tBar_MouseUp);
@@ -246,7 +248,7 @@ namespace AppControl
             }
         }
         
-         [Category("附加属性"), Description("单位"), DefaultValue("")]
+         [Category("附加属性"), Description("单位"), DefaultValue("Hz")]
          public string Unit
          {
              get
@@ -1127,9 +1129,15 @@ namespace AppControl
             {
                 Image Img = BackgroundImage;
                 // The matching slice of the control's background image is copied onto the slider,
-                // so the slider looks transparent over it. A new bitmap is made on every paint.
+                // so the slider looks transparent over it. A new bitmap is made on every paint, and
+                // the one it replaces is disposed.
                 Bitmap itemImg = ImageUtil.GetPart(Img, 0, 0, tBar.Width, tBar.Height, tBar.Location.X, tBar.Location.Y);
+                Image oldImage = tBar.BackgroundImage;
                 tBar.BackgroundImage = itemImg;
+                if (oldImage != null && oldImage != Img)
+                {
+                    oldImage.Dispose();
+                }
             }
             else
             {
