@@ -236,7 +236,7 @@ namespace AppControl
         /// </summary>
         [Description("单位"),
         Category("附加属性")]
-        [DefaultValue("")]
+        [DefaultValue("dB")]
         public string Unit
         {
             get
@@ -431,7 +431,7 @@ namespace AppControl
         /// 指定显示的小数位
         /// </summary>
         [Description("指定显示的小数位"),
-        DefaultValue(0),
+        DefaultValue(1),
         Category("附加属性")]
         public virtual int Places
         {
@@ -840,7 +840,12 @@ namespace AppControl
             {
                 Image bgImage = this.BackgroundImage;
                 Bitmap btmp = ImageUtil.GetPart(bgImage, 0, 0, tBar.Width, tBar.Height, tBar.Location.X, tBar.Location.Y);
+                Image oldImage = tBar.BackgroundImage;
                 tBar.BackgroundImage = btmp;
+                if (oldImage != null && oldImage != bgImage)
+                {
+                    oldImage.Dispose();
+                }
             }
             else
             {
