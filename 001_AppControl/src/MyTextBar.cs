@@ -261,7 +261,7 @@ namespace AppControl
         /// </summary>
         [Category("附加属性")]
         [Description("单位")]
-        [DefaultValue("")]
+        [DefaultValue("dB")]
         public string Unit
         {
             get { return upDowTxt.Unit; }
@@ -468,7 +468,7 @@ namespace AppControl
         /// </summary>
         [Category("附加属性")]
         [Description("指定显示的小数位")]
-        [DefaultValue(0)]
+        [DefaultValue(1)]
         public virtual int Places
         {
             get { return _places; }
@@ -901,7 +901,7 @@ namespace AppControl
                     else
                     {
              
-                        tBar.Height = tBarHeight + (tBarTop - btn_Mute.Bottom) + offsety;
+                        tBar.Height = tBarHeight + (tBarTop - btn_Mute.Top) + offsety;
                         pTick.Height = tBarHeight + (tBarTop - btn_Mute.Top) + offsety;
                         level.Height = levelHeight + (tBarTop - btn_Mute.Top) + offsety;
                         tBar.Top = tBarTop - (tBarTop - btn_Mute.Top) - offsety;
