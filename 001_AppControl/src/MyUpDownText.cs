@@ -201,7 +201,7 @@ namespace AppControl
 
         [Description("单位"),
         Category("附加属性"),
-        DefaultValue("")]
+        DefaultValue("dB")]
         public String Unit
         {
             get
@@ -297,7 +297,7 @@ namespace AppControl
             }
         }
 
-        [DefaultValue(0),
+        [DefaultValue(2),
         Category("附加属性"),
         Description("指定显示的小数位")]
         public int Places
@@ -841,14 +841,15 @@ namespace AppControl
                 if (_showUpDown)
                 {
                     float tempValue = _value;
+                    this._cbtn = 0;
                     if (_downSpinIcon != null)
                     {
                         if (this.DownSpinButtonRect1.Contains(e.Location))
                         {
                             _downSpinMouseState = EMouseState.Down;
                             // The up and down areas do not overlap, so at most one branch below
-                            // changes tempValue. When a press lands in neither area, _cbtn keeps
-                            // its old direction, and the timer still starts.
+                            // changes tempValue. When a press lands in neither area, _cbtn stays
+                            // 0, so the timer starts but steps nothing.
                             if (this.Value - _increment >= this._minValue)
                             {
                                 tempValue -= this._increment;
