@@ -221,13 +221,15 @@ namespace AppControl
             set
             {
                 _routeList = value;
-                // Each entry selects the first item whose Name it contains, e.g. "In2-Output0"
-                // selects In2; the break stops one entry from selecting more than one item.
+                _inlist.Clear();
+                foreach (ButtonItem bi in btn_Inlist.Items) bi.IsSelect = false;
+                // Each entry selects the first item whose Name followed by '-' it contains, e.g.
+                // "In2-Output0" selects In2; the break stops one entry from selecting more than one item.
                 foreach (string s in _routeList)
                 {
                     foreach (ButtonItem item in btn_Inlist.Items)
                     {
-                        if (s.Contains(item.Name))
+                        if (s.Contains(item.Name + "-"))
                         {
                             item.IsSelect = true;
                             _inlist.Add(item.Text);
