@@ -266,14 +266,15 @@ namespace AppControl
 
                 u.ShowBorder = false;
                 u.Width = c.Width;
-                u.Left = 0;
+                u.Left = c.Left;
                 u.Unit = "";
                 u.TextAlign = HorizontalAlignment.Center;
-                u.Top = (c.Height - u.Height) / 2;
+                u.Top = c.Top + (c.Height - u.Height) / 2;
                 u.ValueChanged += new EventHandler(Udtext_ValueChanged);
                 u.LostFocus += new EventHandler(Udtext_LostFocus);
                 u.Leave += new EventHandler(Udtext_Leave);
-                c.Controls.Add(u);
+                this.Controls.Add(u);
+                c.Visible = false;
                 u.Focus();
             }
 
