@@ -419,22 +419,22 @@ namespace AppClient
         /// <returns></returns>
         private bool FindValue(float svalue, out float newvalue)
         {
-            // Step size comes from Places: 2 gives "10" and a step of 0.1, 3 gives "100" and 0.01,
-            // and 1 or 0 give "1" and a step of 1.
-            string format = "1".PadRight(_places, '0');
+            // Step size comes from Places: 2 gives "100" and a step of 0.01, 1 gives "10" and 0.1,
+            // and 0 gives "1" and a step of 1.
+            string format = "1".PadRight(_places + 1, '0');
             float valuemin = 1.00f / float.Parse(format);                                       //根据精度要求的最计值
 
             float changevalue = svalue;
             bool Find = false;
 
-            // The search walks away from the current value in the direction of the request, one
-            // step at a time, and the requested value itself is never tested. A candidate counts
-            // only if it equals a list entry exactly, since IndexOf uses float equality.
+            // The search starts at the requested value and walks away from the current value in the
+            // direction of the request, one step at a time, rounding each candidate to Places. A
+            // candidate counts only if it equals a list entry exactly, since IndexOf uses float
+            // equality.
             if (changevalue > _value) //增大
             {
                 while (true)
                 {
-                    changevalue = changevalue + valuemin;
                     // The search stops past MaxValue or MinValue, returns false and hands back
                     // svalue unchanged.
                     if (changevalue > _maxValue) break;
@@ -445,13 +445,13 @@ namespace AppClient
                         Find = true;
                         break;
                     }
+                    changevalue = (float)Math.Round((decimal)(changevalue + valuemin), _places);
                 }
             }
             else if (changevalue < _value) //减小
             {
                 while (true)
                 {
-                    changevalue = changevalue - valuemin;
                     if (changevalue < _minValue) break;
 
                     int idx = _valueList.IndexOf(changevalue);
@@ -460,6 +460,7 @@ namespace AppClient
                         Find = true;
                         break;
                     }
+                    changevalue = (float)Math.Round((decimal)(changevalue - valuemin), _places);
                 }
             }
             else
