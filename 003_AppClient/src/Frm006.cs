@@ -1577,6 +1577,12 @@ namespace AppClient
         //  清空设置 
         private void ts_7_Click(object sender, EventArgs e)
         {
+            if (this.currOut.IsLock)
+            {
+                AppCommon.ShowTips("M0018");
+                return;
+            }
+
             var dic = CSysMess.CurDevRow["mess"] as DevMess;
             // Only the current output is cleared here.
             this.currOut.HFc = 0;
