@@ -320,6 +320,11 @@ namespace AppClient
         /// </summary>
         private void ts_7_Click(object sender, EventArgs e)
         {
+            if (currOut.IsLock)
+            {
+                AppCommon.ShowTips("M0018");
+                return;
+            }
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             currOut.HFc = 0;
             currOut.LFc = 0;
@@ -625,7 +630,8 @@ namespace AppClient
                     return;
                 }
                 uint proid = uint.Parse(CSysMess.CurDevRow["proid"].ToString());
-                if (ds.Tables[0].TableName == "")
+                uint fileProid;
+                if (ds.Tables[0].TableName == "" || !uint.TryParse(ds.Tables[0].TableName, out fileProid) || fileProid != proid)
                 {
                     AppCommon.ShowTips("M0023");
                     return;
