@@ -55,6 +55,7 @@ namespace AppClient
         {
             try
             {
+                FiledList.Clear();
                 if (!Directory.Exists(_savePath))
                 {
                     return;
@@ -81,7 +82,7 @@ namespace AppClient
         public void SetLanguage()
         {
             AppCommon.SetText(this);
-            InitiHardLoad();
+            RefreshForm();
         }
 
         private void tm_OnlineTest_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
