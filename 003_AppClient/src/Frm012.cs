@@ -234,6 +234,7 @@ namespace AppClient
                         _presetIndex = (byte)i;
                         mess.PresetFlag[_presetIndex] = 1;
                         mess.ArchiveNames[_presetIndex] = _fac.PresetNames[_presetIndex];
+                        mess.Aarhive[_presetIndex] = _fac.Presets[_presetIndex];
                         AppCommon.TbCurrPreset(mess, _fac.Presets[_presetIndex]);
                         _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 5, 0, false);
                         ProPresetSave save = new ProPresetSave();
