@@ -1353,6 +1353,11 @@ namespace AppClient
         /// </summary>
         private void ts_7_Click(object sender, EventArgs e)
         {
+            if (currOut.IsLock)
+            {
+                AppCommon.ShowTips("M0018");
+                return;
+            }
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             currOut.HFc = 0;
             currOut.LFc = 0;
@@ -1703,8 +1708,9 @@ namespace AppClient
                     return;
                 }
                 uint proid = uint.Parse(CSysMess.CurDevRow["proid"].ToString());
-                // A file whose first table has an empty name is rejected with tip M0023.
-                if (ds.Tables[0].TableName == "")
+                // A file whose first table has an empty name, or a name other than the current
+                // product id, is rejected with tip M0023.
+                if (ds.Tables[0].TableName == "" || ds.Tables[0].TableName != proid.ToString())
                 {
                     AppCommon.ShowTips("M0023");
                     return;
