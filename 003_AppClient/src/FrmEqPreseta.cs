@@ -89,11 +89,12 @@ namespace AppClient
             if (CSysMess.ProMode == 0)
             {
                 Boolean isSuccess = false;
+                string oldPath = SavePath;
                 DevEqPreset preSet = new DevEqPreset();
                 if (!IsRename)
                 {
-                    // With a path given, the existing file is loaded as the base and deleted. It
-                    // is then rewritten under the typed name.
+                    // With a path given, the existing file is loaded as the base and rewritten
+                    // under the typed name; a file of another name is deleted once that save succeeds.
                     if (SavePath != null && SavePath != "")
                     {
                         if (!System.IO.File.Exists(SavePath))
@@ -104,7 +105,6 @@ namespace AppClient
                             return;
                         }
                         preSet = CCommon.ReadEqPreset(SavePath);
-                        System.IO.File.Delete(SavePath);
                     }
                     preSet.Index = PresetIndex;
                     preSet.ProId = mess.DevInf.ProId;
@@ -138,7 +138,6 @@ namespace AppClient
                     // Rename keeps the stored settings and only changes the file name. SavePath
                     // must name an existing file here.
                     preSet = CCommon.ReadEqPreset(SavePath);
-                    System.IO.File.Delete(SavePath);
                 }
                 // SavePath is reassigned, so after a successful save the property holds the full
                 // path of the new file.
@@ -155,9 +154,17 @@ namespace AppClient
                 // When saving fails the dialog stays open and DialogResult is left unchanged.
                 if (isSuccess)
                 {
+                    if (oldPath != null && oldPath != "" && !string.Equals(System.IO.Path.GetFullPath(oldPath), System.IO.Path.GetFullPath(SavePath), StringComparison.OrdinalIgnoreCase))
+                    {
+                        System.IO.File.Delete(oldPath);
+                    }
                     PresetName = txt_name.Text;
                     this.DialogResult = DialogResult.OK;
                     this.Close();
+                }
+                else
+                {
+                    SavePath = oldPath;
                 }
                 return;
             }	
