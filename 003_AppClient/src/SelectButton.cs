@@ -38,6 +38,7 @@ namespace AppClient
                 // Shows the normal picture that matches the new state, passing null through when
                 // that state's picture is unset.
                 base.NormalImage = this._selected ? this._selectImage : this._unSelectImage;
+                base.HoverImage = this._selected ? this._selectHover : this._unSelectHover;
             }
         }
 
