@@ -267,6 +267,13 @@ public class HomeJobTests
         Assert.Equal(CSysMess.SysLang == "L002" ? "Lock" : "锁定配置", _app.Ui(() => lockButton.Text));
         _app.Ui(() => ChooseRole(left, "Out4", "ts_1_0", "rlhfc"));
         AssertHeldRole("Out4", 1, 0, 3);
+
+        // Undefined is refused while locked, too.
+        PressAnswering(left, "btn_Lock", DialogResult.Yes);
+        _app.Answering(Reply(DialogResult.OK));
+        _app.Ui(() => ChooseRole(left, "Out4", "ts_7"));
+        Assert.Equal(Text("M0018"), _shown);
+        AssertHeldRole("Out4", 1, 0, 3);
     }
 
     [Fact]
@@ -303,6 +310,18 @@ public class HomeJobTests
             AssertHeldFilters("Out7", "0/1/20", "5/0/80");
             Assert.Equal("rsw", _app.Ui(() => left.Get<OutSource>("Out7").FiledName));
             Assert.True(_app.Ui(() => Strip("Out7").Enabled));
+
+            // The 4 x 8 file is another product's for the panels of the 6 x 8 and the 2 x 4.
+            foreach (uint proid in new[] { Car6x8, Car2x4 })
+            {
+                _app.Home(proid);
+                Form panel = _app.Left();
+                Unlock(panel);
+                PressAnswering(panel, "btn_Clear", DialogResult.Yes);
+                Load(panel, file, Reply(DialogResult.OK));
+                Assert.Equal(Text("M0023"), _shown);
+                AssertHeldRole("Out0", 0, 0, 0);
+            }
         }
         finally
         {
