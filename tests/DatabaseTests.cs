@@ -7,7 +7,7 @@ using DevOperate;
 using Xunit;
 
 /// <summary>
-/// The program's data file (data\data.mdb beside the exe, built from 003_AppClient/data/data.sql)
+/// The program's data file (data\data.mdb beside the exe, built from AppClient/data/data.sql)
 /// read through the database helper with the program's own queries.
 /// </summary>
 public class DatabaseTests

@@ -2,10 +2,10 @@
 """Stand-in DSP unit: replaces the audio processor at the far end of the serial link so that the
 program can run and connect here; it is not the unit's firmware. It makes a pseudo-terminal pair,
 links the program's end as /dev/ttyUSB9 (or the path given) and answers the frames described at
-the top of 002_DevOperate/src/FrameBuild.cs as a unit would: its identity, one reply to every
+the top of DevOperate/src/FrameBuild.cs as a unit would: its identity, one reply to every
 frame, the modules it was sent (live and per preset slot), preset save/load/copy/delete/names, and
 the levels of a test signal through each channel's gain and mute and the mixer. Its module map and
-defaults come from the program's own 003_AppClient/data/data.sql. Ctrl-C stops it; starting it
+defaults come from the program's own AppClient/data/data.sql. Ctrl-C stops it; starting it
 again lets the program see the unit go offline and come back.
 
     python3 stubs/DspUnit/dspunit.py [link] [--proid 0x01020B03] [--addr 1] [--sql data.sql]
@@ -152,7 +152,7 @@ def main():
     ap.add_argument('link', nargs='?', default='/dev/ttyUSB9')
     ap.add_argument('--proid', type=lambda s: int(s, 0), default=0x01020B03)
     ap.add_argument('--addr', type=lambda s: int(s, 0), default=1)
-    ap.add_argument('--sql', default=os.path.join(here, '..', '..', '003_AppClient', 'data', 'data.sql'))
+    ap.add_argument('--sql', default=os.path.join(here, '..', '..', 'AppClient', 'data', 'data.sql'))
     args = ap.parse_args()
     unit = Unit(args.proid, args.addr, args.sql)
     master, slave = os.openpty()
