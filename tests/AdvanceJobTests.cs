@@ -9,7 +9,7 @@ using DevOperate;
 using Xunit;
 
 /// <summary>
-/// Jobs 30, 31, 32 and 35 on the Advance page (Frm012).
+/// The jobs of the Advance page (Frm012).
 /// </summary>
 [Collection("Program")]
 public class AdvanceJobTests

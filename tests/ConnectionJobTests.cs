@@ -5,7 +5,7 @@ using DevOperate;
 using Xunit;
 
 /// <summary>
-/// Jobs 2 and 4: the program follows the unit going offline and back, and the user disconnects.
+/// The program follows the unit going offline and back, and the user disconnects.
 /// </summary>
 [Collection("Program")]
 public class ConnectionJobTests

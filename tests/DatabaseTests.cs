@@ -63,8 +63,8 @@ public class DatabaseTests
             for (int i = 0; i < Convert.ToInt32(product["outcount"]); i++)
             {
                 // As the output pages' reset finds a role back from an output's default.
-                Func<string, string> unused = p => defaults.Select("mdname='DELAY' and parmname='" + p + "' ")[0]["Out" + i].ToString();
-                Assert.Single(names.Select("spk=" + unused("Unused3") + " and site=" + unused("Unused1") + " and side=" + unused("Unused2")));
+                Func<string, string> delayDefault = p => defaults.Select("mdname='DELAY' and parmname='" + p + "' ")[0]["Out" + i].ToString();
+                Assert.Single(names.Select("spk=" + delayDefault("Unused3") + " and site=" + delayDefault("Unused1") + " and side=" + delayDefault("Unused2")));
             }
         }
     }

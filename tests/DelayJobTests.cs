@@ -6,7 +6,7 @@ using DevOperate;
 using Xunit;
 
 /// <summary>
-/// Jobs 21 and 22 on the Delay page (Frm004).
+/// The jobs of the Delay page (Frm004).
 /// </summary>
 [Collection("Program")]
 public class DelayJobTests

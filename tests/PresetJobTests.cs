@@ -26,7 +26,7 @@ public class PresetJobTests
     }
 
     /// <summary>
-    /// Jobs 24 and 26: save the current setting in the unit, then load it or the factory Default.
+    /// Save the current setting in the unit, then load it or the factory Default.
     /// </summary>
     [Fact]
     public void UnitPreset_SavedThenChanged_LoadsBackTheSavedValues_AndDefaultLoadsTheDefaults()
@@ -45,7 +45,7 @@ public class PresetJobTests
     }
 
     /// <summary>
-    /// Job 25: delete a preset in the unit.
+    /// Delete a preset in the unit.
     /// </summary>
     [Fact]
     public void UnitPreset_Deleted_LeavesBothRowsAndTheUnit()
@@ -59,7 +59,7 @@ public class PresetJobTests
     }
 
     /// <summary>
-    /// Jobs 27, 29 and 28: save the current setting as a PC preset file, send it to the unit,
+    /// Save the current setting as a PC preset file, send it to the unit,
     /// delete it.
     /// </summary>
     [Fact]
@@ -88,7 +88,7 @@ public class PresetJobTests
     }
 
     /// <summary>
-    /// Jobs 33 and 34: export the unit's presets to a factory file, then import it into a new unit.
+    /// Export the unit's presets to a factory file, then import it into a new unit.
     /// </summary>
     [Fact]
     public void FactoryFile_Exported_IsImportedIntoAnEmptyUnit()
@@ -251,7 +251,7 @@ public class PresetJobTests
         {
             _app.Answering(m => m.DialogResult = DialogResult.Yes);
             d.ActiveControl.Text = path;
-            ((Button)d.AcceptButton).PerformClick();
+            d.AcceptButton.PerformClick();
         });
         _app.Ui(() => ((MyImageButton)_app.Page.Controls.Find(button, true)[0]).PerformClick());
         WaitDone();
