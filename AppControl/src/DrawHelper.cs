@@ -9,14 +9,14 @@ namespace AppControl
     {
         #region 方法
         /// <summary>
-        /// Draws a skin image. With method true the image frames the whole rectangle: its corners
+        /// Draws a skin image. With stretch true the image frames the whole rectangle: its corners
         /// (a third of its smaller side) keep their size and its edges and centre stretch, so a
-        /// small frame image fits a control of any size. With method false it is drawn at its own
+        /// small frame image fits a control of any size. With stretch false it is drawn at its own
         /// size from the rectangle's top-left corner, as icons are.
         /// </summary>
-        public static void RendererBackground(Graphics g, Rectangle rect, Image backImg, bool method)
+        public static void RendererBackground(Graphics g, Rectangle rect, Image backImg, bool stretch)
         {
-            if (!method)
+            if (!stretch)
             {
                 g.DrawImage(backImg, new Rectangle(rect.Location, backImg.Size));
                 return;

@@ -105,7 +105,7 @@ namespace AppControl
 			set { _itemSpace = value; Invalidate(false); }
 		}
 
-		[DefaultValue(typeof(RoundStyle), "1")]
+		[DefaultValue(RoundStyle.All)]
 		[Category("附加属性")]
 		[Description("圆角路径样式")]
 		public RoundStyle RoundStyle

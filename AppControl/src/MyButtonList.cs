@@ -92,7 +92,7 @@ namespace AppControl
         }
 
         [Category("附加属性")]
-        [DefaultValue(typeof(RoundStyle), "1")]
+        [DefaultValue(RoundStyle.All)]
         [Description("圆角路径样式")]
         public RoundStyle RoundStyle
         {

@@ -34,7 +34,7 @@ namespace AppControl
         private string _channelName = "";
         private int _modAddr = 0;
         private int _tickFrequency = 5;
-        private DrcLogo _logo;
+        private DrcParam _changedParam;
         private int _upDownTextWith = 70;
         private int _smallChange = 1;
         private float _thrdValue = 6;// 电平值
@@ -55,7 +55,7 @@ namespace AppControl
         private const int maxOffsety = 5;
 
 
-        public enum DrcLogo
+        public enum DrcParam
         {
             /// <summary>
             /// 电平值
@@ -507,7 +507,7 @@ namespace AppControl
                 _tickFrequency = value;
                 // TickFrequency is given in dB, and the slider works in hundredths. A value of 6
                 // becomes 600, which is one major tick every 6 dB.
-                tBar.TickFrequency = System.Convert.ToInt32(_tickFrequency * 100);
+                tBar.TickFrequency = _tickFrequency * 100;
                 pLeft.Invalidate();
             }
         }
@@ -779,9 +779,9 @@ namespace AppControl
         /// 指示是由于哪个值改变而触发相关事件
         /// </summary>
         [Category("附加属性"), Description("指示是由于哪个值改变而触发相关事件")]
-        public DrcLogo Logo
+        public DrcParam ChangedParam
         {
-            get { return _logo; }
+            get { return _changedParam; }
         }
 
         /// <summary>
@@ -1154,8 +1154,7 @@ namespace AppControl
                 // without a '|' are skipped.
                 if (string.IsNullOrEmpty(NameAndTexts)) return;
 
-                string NameAndText = NameAndTexts;
-                string[] arrName = NameAndText.Split(';');
+                string[] arrName = NameAndTexts.Split(';');
                 foreach (string str in arrName)
                 {
                     string[] arrStr = str.Split('|');
@@ -1214,9 +1213,9 @@ namespace AppControl
             {
                 if (ValueChanged != null)
                 {
-                    // Logo is set before ValueChanged is raised so that handlers can read Logo to
-                    // learn which field changed.
-                    _logo = DrcLogo.Thrd;
+                    // ChangedParam is set before ValueChanged is raised so that handlers can read
+                    // ChangedParam to learn which field changed.
+                    _changedParam = DrcParam.Thrd;
                     ValueChanged(this, e);
                 }
             }
@@ -1233,37 +1232,37 @@ namespace AppControl
 
         private void txt_Thrd_Click(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Thrd;
+            _changedParam = DrcParam.Thrd;
             if (UpDowClick != null) UpDowClick(this, e);
         }
 
         private void txt_Ratio_Click(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Ratio;
+            _changedParam = DrcParam.Ratio;
             if (UpDowClick != null) UpDowClick(this, e);
         }
 
         private void txt_Hold_Click(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Hold;
+            _changedParam = DrcParam.Hold;
             if (UpDowClick != null) UpDowClick(this, e);
         }
 
         private void txt_Attack_Click(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Attack;
+            _changedParam = DrcParam.Attack;
             if (UpDowClick != null) UpDowClick(this, e);
         }
 
         private void txt_Release_Click(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Release;
+            _changedParam = DrcParam.Release;
             if (UpDowClick != null) UpDowClick(this, e);
         }
 
         private void txt_Knee_Click(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Knee;
+            _changedParam = DrcParam.Knee;
             if (UpDowClick != null) UpDowClick(this, e);
         }
         #endregion
@@ -1276,7 +1275,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Thrd_ValueChanged(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Thrd;
+            _changedParam = DrcParam.Thrd;
             // Typing in the threshold box moves the slider as well. The value is scaled by 100
             // like the ThrdValue setter.
             _thrdValue = txt_Thrd.Value;
@@ -1293,7 +1292,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Ratio_ValueChanged(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Ratio;
+            _changedParam = DrcParam.Ratio;
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -1306,7 +1305,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Hold_ValueChanged(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Hold;
+            _changedParam = DrcParam.Hold;
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -1319,7 +1318,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Attack_ValueChanged(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Attack;
+            _changedParam = DrcParam.Attack;
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -1332,7 +1331,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Release_ValueChanged(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Release;
+            _changedParam = DrcParam.Release;
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -1345,7 +1344,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Knee_ValueChanged(object sender, EventArgs e)
         {
-            _logo = DrcLogo.Knee;
+            _changedParam = DrcParam.Knee;
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -1361,9 +1360,9 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Thrd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            _logo = DrcLogo.Thrd;
-            // Key presses from any field are raised as this control's KeyPress, with Logo naming
-            // the field.
+            _changedParam = DrcParam.Thrd;
+            // Key presses from any field are raised as this control's KeyPress, with
+            // ChangedParam naming the field.
             OnKeyPress(e);
         }
         /// <summary>
@@ -1373,7 +1372,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Ratio_KeyPress(object sender, KeyPressEventArgs e)
         {
-            _logo = DrcLogo.Ratio;
+            _changedParam = DrcParam.Ratio;
             OnKeyPress(e);
         }
         /// <summary>
@@ -1383,7 +1382,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Hold_KeyPress(object sender, KeyPressEventArgs e)
         {
-            _logo = DrcLogo.Hold;
+            _changedParam = DrcParam.Hold;
             OnKeyPress(e);
         }
         /// <summary>
@@ -1393,7 +1392,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Attack_KeyPress(object sender, KeyPressEventArgs e)
         {
-            _logo = DrcLogo.Attack;
+            _changedParam = DrcParam.Attack;
             OnKeyPress(e);
         }
         /// <summary>
@@ -1403,7 +1402,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Release_KeyPress(object sender, KeyPressEventArgs e)
         {
-            _logo = DrcLogo.Release;
+            _changedParam = DrcParam.Release;
             OnKeyPress(e);
         }
         /// <summary>
@@ -1413,7 +1412,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void txt_Knee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            _logo = DrcLogo.Knee;
+            _changedParam = DrcParam.Knee;
             OnKeyPress(e);
         }
         #endregion
@@ -1471,7 +1470,7 @@ namespace AppControl
         /// <param name="e">事件数据</param>
         private void tBar_MouseUp(object sender, MouseEventArgs e)
         {
-            _logo = DrcLogo.Thrd;
+            _changedParam = DrcParam.Thrd;
             if (BarMouseUp != null) BarMouseUp(this, e);
         }
 
@@ -1488,7 +1487,7 @@ namespace AppControl
         /// <param name="e">事件数据</param>
         private void tBar_MouseMove(object sender, MouseEventArgs e)
         {
-            _logo = DrcLogo.Thrd;
+            _changedParam = DrcParam.Thrd;
             if (BarMouseMove != null) BarMouseMove(this, e);
         }
 
@@ -1534,7 +1533,7 @@ namespace AppControl
             {
                 if (ValueChanged != null)
                 {
-                    _logo = DrcLogo.Thrd;
+                    _changedParam = DrcParam.Thrd;
                     ValueChanged(this, e);
                 }
             }
@@ -1710,20 +1709,20 @@ namespace AppControl
                     ControlPaint.DrawBorder3D(e.Graphics, rTitle, Border3DStyle.SunkenInner);
                 }
                 //设置文本对齐方式为水平垂直居中对齐
-                StringFormat StringPort = new StringFormat(StringFormatFlags.FitBlackBox);
-                StringPort.Alignment = StringAlignment.Center;
-                StringPort.LineAlignment = StringAlignment.Center;
+                StringFormat titleFormat = new StringFormat(StringFormatFlags.FitBlackBox);
+                titleFormat.Alignment = StringAlignment.Center;
+                titleFormat.LineAlignment = StringAlignment.Center;
                 if (!_activity)
                 {
                     g.DrawString(Text, _textFont, new SolidBrush(_textColor),
-                        new RectangleF((Width - titleLength) / 2, 5, titleLength, titleHeight), StringPort);
+                        new RectangleF((Width - titleLength) / 2, 5, titleLength, titleHeight), titleFormat);
                 }
                 else
                 {
                     g.DrawString(Text, _textFont, new SolidBrush(ControlMess.ActiveTextColor),
-                        new RectangleF((Width - titleLength) / 2, 5, titleLength, titleHeight), StringPort);
+                        new RectangleF((Width - titleLength) / 2, 5, titleLength, titleHeight), titleFormat);
                 }
-                StringPort.Dispose();
+                titleFormat.Dispose();
             }
 
             if (_borderStyle == BorderStyle.Fixed3D)
@@ -1790,15 +1789,15 @@ namespace AppControl
             string strText = "";
 
             float yDistance = drawRect.Height * tickFrequency / (maximum - minimum);    //两刻度间的y轴坐标距离
-            int txtIndex = 0; //刻度值
+            int labelValue = 0; //刻度值
             for (int i = 0; i <= fentNum; i++)
             {
                 // Slider units are turned back into dB through TickMultiple. For example, (-9000 +
                 // 600*3) / 100 = -72. The integer division drops any fraction.
-                txtIndex = (minimum + (tickFrequency * i)) / tBar.TickMultiple; //实际左侧刻度值中的数量;
-                strText = txtIndex.ToString();
+                labelValue = (minimum + (tickFrequency * i)) / tBar.TickMultiple; //实际左侧刻度值中的数量;
+                strText = labelValue.ToString();
                 // Positive values get a '+' sign. Zero and negative values are left as they are.
-                if (txtIndex > 0) strText = "+" + strText;
+                if (labelValue > 0) strText = "+" + strText;
 
                 SizeF textSize = g.MeasureString(strText, font); //测量当前刻度值自适应后的宽度
                 RectangleF brect = new RectangleF(
@@ -1812,9 +1811,9 @@ namespace AppControl
 
             // The maximum is always labeled at the top edge, even when it does not fall on a step.
             // With a maximum of 600 the label is "+6".
-            txtIndex = (maximum) / tBar.TickMultiple;
-            strText = txtIndex.ToString();
-            if (txtIndex > 0) strText = "+" + strText;
+            labelValue = (maximum) / tBar.TickMultiple;
+            strText = labelValue.ToString();
+            if (labelValue > 0) strText = "+" + strText;
 
             SizeF textSize2 = g.MeasureString(strText, font); //测量当前刻度值自适应后的宽度
             RectangleF brect2 = new RectangleF(
@@ -1847,16 +1846,16 @@ namespace AppControl
             if (maximum == minimum) return;
 
             //刻度线
-            Pen dashPen = new Pen(tickColor, 1);
+            Pen tickPen = new Pen(tickColor, 1);
             float yDistance; //两刻度间的y轴坐标距离
-            float yFrequency; //小刻度间的y轴坐标距离
+            float smallTickGap; //小刻度间的y轴坐标距离
             int fentNum = (maximum - minimum) / tickFrequency; //分格数
             if (((maximum - minimum) % tickFrequency) == 0) fentNum--; //如果整除
             // With step 600 and small step 150, there are 600 / 150 - 1 = 3 minor ticks between
             // major ticks.
             int numSmall = (tickFrequency / smallTickFrequency) - 1; //刻度内的小划线数量
             yDistance = drawRect.Height * tickFrequency / (maximum - minimum);
-            yFrequency = yDistance * ((float)smallTickFrequency / (float)tickFrequency);
+            smallTickGap = yDistance * ((float)smallTickFrequency / (float)tickFrequency);
 
             for (int i = 0; i <= fentNum; i++)
             {
@@ -1870,23 +1869,23 @@ namespace AppControl
                 //结束点，纵坐标
                 float endY = startY;
                 //绘制刻度线
-                g.DrawLine(dashPen, startX, startY, endX, endY);
+                g.DrawLine(tickPen, startX, startY, endX, endY);
                 //小划线
                 for (int j = 1; j <= numSmall; j++)
                 {
                     // Minor ticks that would reach the top edge or pass it are skipped, so a last
                     // partial interval does not overdraw the top line.
-                    if (startY - yFrequency * j > drawRect.Top)
+                    if (startY - smallTickGap * j > drawRect.Top)
                     {
                         //绘制刻度线
-                        g.DrawLine(dashPen, smallX, startY - yFrequency * j, smallX + 8, startY - yFrequency * j);
+                        g.DrawLine(tickPen, smallX, startY - smallTickGap * j, smallX + 8, startY - smallTickGap * j);
                     }
                 }
             }
 
             //绘制上边刻度线
-            g.DrawLine(dashPen, drawRect.Left, drawRect.Top, drawRect.Right, drawRect.Top);
-            dashPen.Dispose();
+            g.DrawLine(tickPen, drawRect.Left, drawRect.Top, drawRect.Right, drawRect.Top);
+            tickPen.Dispose();
         }
 
         #endregion

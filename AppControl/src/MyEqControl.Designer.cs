@@ -830,27 +830,27 @@ namespace AppControl
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler valueChangedEvent = this.ValueChangedEvent;
                 do
                 {
-                    handler2 = valueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    valueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ValueChangedEvent, handler3, handler2);
+                    original = valueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    valueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ValueChangedEvent, updated, original);
                 }
-                while (valueChangedEvent != handler2);
+                while (valueChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler valueChangedEvent = this.ValueChangedEvent;
                 do
                 {
-                    handler2 = valueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    valueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ValueChangedEvent, handler3, handler2);
+                    original = valueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    valueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ValueChangedEvent, updated, original);
                 }
-                while (valueChangedEvent != handler2);
+                while (valueChangedEvent != original);
             }
         }
         /// <summary>
@@ -861,27 +861,27 @@ namespace AppControl
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler typeValueChangedEvent = this.TypeValueChangedEvent;
                 do
                 {
-                    handler2 = typeValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    typeValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.TypeValueChangedEvent, handler3, handler2);
+                    original = typeValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    typeValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.TypeValueChangedEvent, updated, original);
                 }
-                while (typeValueChangedEvent != handler2);
+                while (typeValueChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler typeValueChangedEvent = this.TypeValueChangedEvent;
                 do
                 {
-                    handler2 = typeValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    typeValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.TypeValueChangedEvent, handler3, handler2);
+                    original = typeValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    typeValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.TypeValueChangedEvent, updated, original);
                 }
-                while (typeValueChangedEvent != handler2);
+                while (typeValueChangedEvent != original);
             }
         }
         /// <summary>
@@ -981,27 +981,27 @@ namespace AppControl
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler freqValueChangedEvent = this.FreqValueChangedEvent;
                 do
                 {
-                    handler2 = freqValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    freqValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.FreqValueChangedEvent, handler3, handler2);
+                    original = freqValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    freqValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.FreqValueChangedEvent, updated, original);
                 }
-                while (freqValueChangedEvent != handler2);
+                while (freqValueChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler freqValueChangedEvent = this.FreqValueChangedEvent;
                 do
                 {
-                    handler2 = freqValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    freqValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.FreqValueChangedEvent, handler3, handler2);
+                    original = freqValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    freqValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.FreqValueChangedEvent, updated, original);
                 }
-                while (freqValueChangedEvent != handler2);
+                while (freqValueChangedEvent != original);
             }
         }
         private void txt_Freq_ValueChanged(object sender, EventArgs e)
@@ -1024,27 +1024,27 @@ namespace AppControl
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler qValueChangedEvent = this.QValueChangedEvent;
                 do
                 {
-                    handler2 = qValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    qValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.QValueChangedEvent, handler3, handler2);
+                    original = qValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    qValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.QValueChangedEvent, updated, original);
                 }
-                while (qValueChangedEvent != handler2);
+                while (qValueChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler qValueChangedEvent = this.QValueChangedEvent;
                 do
                 {
-                    handler2 = qValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    qValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.QValueChangedEvent, handler3, handler2);
+                    original = qValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    qValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.QValueChangedEvent, updated, original);
                 }
-                while (qValueChangedEvent != handler2);
+                while (qValueChangedEvent != original);
             }
         }
         private void txt_Q_ValueChanged(object sender, EventArgs e)
@@ -1067,27 +1067,27 @@ namespace AppControl
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler gainValueChangedEvent = this.GainValueChangedEvent;
                 do
                 {
-                    handler2 = gainValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    gainValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.GainValueChangedEvent, handler3, handler2);
+                    original = gainValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    gainValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.GainValueChangedEvent, updated, original);
                 }
-                while (gainValueChangedEvent != handler2);
+                while (gainValueChangedEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler gainValueChangedEvent = this.GainValueChangedEvent;
                 do
                 {
-                    handler2 = gainValueChangedEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    gainValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.GainValueChangedEvent, handler3, handler2);
+                    original = gainValueChangedEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    gainValueChangedEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.GainValueChangedEvent, updated, original);
                 }
-                while (gainValueChangedEvent != handler2);
+                while (gainValueChangedEvent != original);
             }
         }
         private void txt_Gain_ValueChanged(object sender, EventArgs e)
@@ -1110,27 +1110,27 @@ namespace AppControl
         {
             add
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler byPassButtonClickEvent = this.ByPassButtonClickEvent;
                 do
                 {
-                    handler2 = byPassButtonClickEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    byPassButtonClickEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ByPassButtonClickEvent, handler3, handler2);
+                    original = byPassButtonClickEvent;
+                    EventHandler updated = (EventHandler)Delegate.Combine(original, value);
+                    byPassButtonClickEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ByPassButtonClickEvent, updated, original);
                 }
-                while (byPassButtonClickEvent != handler2);
+                while (byPassButtonClickEvent != original);
             }
             remove
             {
-                EventHandler handler2;
+                EventHandler original;
                 EventHandler byPassButtonClickEvent = this.ByPassButtonClickEvent;
                 do
                 {
-                    handler2 = byPassButtonClickEvent;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    byPassButtonClickEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ByPassButtonClickEvent, handler3, handler2);
+                    original = byPassButtonClickEvent;
+                    EventHandler updated = (EventHandler)Delegate.Remove(original, value);
+                    byPassButtonClickEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.ByPassButtonClickEvent, updated, original);
                 }
-                while (byPassButtonClickEvent != handler2);
+                while (byPassButtonClickEvent != original);
             }
         }
         private void btn_ByPass_Click(object sender, EventArgs e)

@@ -427,7 +427,7 @@ namespace AppControl
                 _tickFrequency = value;
                 // TickFrequency and TickLargeStep both write the slider's LargeChange, scaled by
                 // 100. Whichever was set last takes effect.
-                this.tBar.LargeChange = Convert.ToInt32(_tickFrequency * 100);
+                this.tBar.LargeChange = _tickFrequency * 100;
                 this.Invalidate();
             }
             get
@@ -772,10 +772,8 @@ namespace AppControl
         /// <returns></returns>
         public string GetLableText()
         {
-            string texts = "";
             // This produces a single "name|text" entry in the format that SetLableText reads.
-            texts = texts + btn_Bypass.Name + "|" + btn_Bypass.Text;
-            return texts;
+            return btn_Bypass.Name + "|" + btn_Bypass.Text;
         }
 
         /// <summary>
@@ -1150,8 +1148,8 @@ namespace AppControl
                 // This measures the same title as SetControlSize, so the drawn text sits inside
                 // the space reserved above the input row. The title is centred horizontally, 5
                 // pixels from the top.
-                float strw = (float)g.MeasureString(base.Text, _textFont).Width;
-                float strh = (float)g.MeasureString(base.Text, _textFont).Height;
+                float strw = g.MeasureString(base.Text, _textFont).Width;
+                float strh = g.MeasureString(base.Text, _textFont).Height;
                 StringFormat sf = new StringFormat(StringFormatFlags.FitBlackBox);
                 sf.Alignment = StringAlignment.Center;
                 sf.LineAlignment = StringAlignment.Center;

@@ -225,10 +225,10 @@ namespace AppControl
             // Each cell is an equal share of the width. A StepCount of 0 would divide by zero
             // here.
             float splitW =rectClientF.Width/this._stepCount;
-            RectangleF midRect = new RectangleF(rectClientF.X, rectClientF.Y, 
+            RectangleF greenRect = new RectangleF(rectClientF.X, rectClientF.Y, 
                 rectClientF.Width-splitW*2, rectClientF.Height);
-            RectangleF midRect41 = new RectangleF(midRect.Right,rectClientF.Y,splitW,rectClientF.Height);
-            RectangleF midRect42 = new RectangleF(midRect41.Right,rectClientF.Y,splitW,rectClientF.Height);
+            RectangleF yellowRect = new RectangleF(greenRect.Right,rectClientF.Y,splitW,rectClientF.Height);
+            RectangleF redRect = new RectangleF(yellowRect.Right,rectClientF.Y,splitW,rectClientF.Height);
             // The lit length scales the value's position in the range to the full width. Because
             // of that scaling, the branches below compare it against the zone boundaries in
             // pixels.
@@ -250,20 +250,20 @@ namespace AppControl
                 }
                 using(Brush tmpBrush = new SolidBrush(this._midDark))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect41);
+                    memDC.FillRectangle(tmpBrush, yellowRect);
                 }
                 using(Brush tmpBrush = new SolidBrush(this._rightDark))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect42);
+                    memDC.FillRectangle(tmpBrush, redRect);
                 }
             }
             else if(lineWidth<=rectClientF.Width-splitW)
             {
                 using(Brush tmpBrush = new SolidBrush(this._leftBright))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect);
+                    memDC.FillRectangle(tmpBrush, greenRect);
                 }
-                RectangleF tmpRect =new RectangleF(midRect.Right,rectClientF.Y,lineWidth-midRect.Width,rectClientF.Height);
+                RectangleF tmpRect =new RectangleF(greenRect.Right,rectClientF.Y,lineWidth-greenRect.Width,rectClientF.Height);
                 using(Brush tmpBrush = new SolidBrush(this._midBright))
                 {
                     memDC.FillRectangle(tmpBrush, tmpRect);
@@ -275,7 +275,7 @@ namespace AppControl
                 }
                 using(Brush tmpBrush = new SolidBrush(this._rightDark))
                 {
-                    memDC.FillRectangle(tmpBrush,midRect42 );
+                    memDC.FillRectangle(tmpBrush,redRect );
                 }
 
             }
@@ -283,13 +283,13 @@ namespace AppControl
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftBright))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect);
+                    memDC.FillRectangle(tmpBrush, greenRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midBright))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect41);
+                    memDC.FillRectangle(tmpBrush, yellowRect);
                 }
-                RectangleF tmpRect = new RectangleF(midRect41.Right, rectClientF.Y, lineWidth - (rectClientF.Width - splitW * 2) - splitW, rectClientF.Height);
+                RectangleF tmpRect = new RectangleF(yellowRect.Right, rectClientF.Y, lineWidth - (rectClientF.Width - splitW * 2) - splitW, rectClientF.Height);
                 using (Brush tmpBrush = new SolidBrush(this._rightBright))
                 {
                     memDC.FillRectangle(tmpBrush, tmpRect);
@@ -304,30 +304,30 @@ namespace AppControl
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftBright))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect);
+                    memDC.FillRectangle(tmpBrush, greenRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midBright))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect41);
+                    memDC.FillRectangle(tmpBrush, yellowRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._rightBright))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect42);
+                    memDC.FillRectangle(tmpBrush, redRect);
                 }
             }
             else
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftDark))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect);
+                    memDC.FillRectangle(tmpBrush, greenRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midDark))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect41);
+                    memDC.FillRectangle(tmpBrush, yellowRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._rightDark))
                 {
-                    memDC.FillRectangle(tmpBrush, midRect42);
+                    memDC.FillRectangle(tmpBrush, redRect);
                 }
             }
             // This draws StepCount + 1 dividers at x = i * splitW, so both outer edges get a line
@@ -367,10 +367,10 @@ namespace AppControl
             // As in DrawLevel, the cell width comes from the current width. Changing StepCount
             // moves the zone boundaries.
             float splitW = rectClientF.Width / this._stepCount;
-            RectangleF midRect = new RectangleF(rectClientF.X, rectClientF.Y,
+            RectangleF greenRect = new RectangleF(rectClientF.X, rectClientF.Y,
                 rectClientF.Width - splitW * 2, rectClientF.Height);
-            RectangleF midRect41 = new RectangleF(midRect.Right, rectClientF.Y, splitW, rectClientF.Height);
-            RectangleF midRect42 = new RectangleF(midRect41.Right, rectClientF.Y, splitW, rectClientF.Height);
+            RectangleF yellowRect = new RectangleF(greenRect.Right, rectClientF.Y, splitW, rectClientF.Height);
+            RectangleF redRect = new RectangleF(yellowRect.Right, rectClientF.Y, splitW, rectClientF.Height);
             float lineWidth = (this._value - this._minValue) / (this._maxValue - this._minValue) * rectClientF.Width;
             // The five branches below mirror the green, yellow, red, over-range and NaN cases in
             // DrawLevel.
@@ -389,20 +389,20 @@ namespace AppControl
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midDark))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect41);
+                    gridGraph.FillRectangle(tmpBrush, yellowRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._rightDark))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect42);
+                    gridGraph.FillRectangle(tmpBrush, redRect);
                 }
             }
             else if (lineWidth <= rectClientF.Width - splitW)
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftBright))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect);
+                    gridGraph.FillRectangle(tmpBrush, greenRect);
                 }
-                RectangleF tmpRect = new RectangleF(midRect.Right, rectClientF.Y, lineWidth - midRect.Width, rectClientF.Height);
+                RectangleF tmpRect = new RectangleF(greenRect.Right, rectClientF.Y, lineWidth - greenRect.Width, rectClientF.Height);
                 using (Brush tmpBrush = new SolidBrush(this._midBright))
                 {
                     gridGraph.FillRectangle(tmpBrush, tmpRect);
@@ -414,7 +414,7 @@ namespace AppControl
                 }
                 using (Brush tmpBrush = new SolidBrush(this._rightDark))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect42);
+                    gridGraph.FillRectangle(tmpBrush, redRect);
                 }
 
             }
@@ -422,13 +422,13 @@ namespace AppControl
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftBright))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect);
+                    gridGraph.FillRectangle(tmpBrush, greenRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midBright))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect41);
+                    gridGraph.FillRectangle(tmpBrush, yellowRect);
                 }
-                RectangleF tmpRect = new RectangleF(midRect41.Right, rectClientF.Y, lineWidth - (rectClientF.Width - splitW * 2) - splitW, rectClientF.Height);
+                RectangleF tmpRect = new RectangleF(yellowRect.Right, rectClientF.Y, lineWidth - (rectClientF.Width - splitW * 2) - splitW, rectClientF.Height);
                 using (Brush tmpBrush = new SolidBrush(this._rightBright))
                 {
                     gridGraph.FillRectangle(tmpBrush, tmpRect);
@@ -443,30 +443,30 @@ namespace AppControl
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftBright))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect);
+                    gridGraph.FillRectangle(tmpBrush, greenRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midBright))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect41);
+                    gridGraph.FillRectangle(tmpBrush, yellowRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._rightBright))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect42);
+                    gridGraph.FillRectangle(tmpBrush, redRect);
                 }
             }
             else
             {
                 using (Brush tmpBrush = new SolidBrush(this._leftDark))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect);
+                    gridGraph.FillRectangle(tmpBrush, greenRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._midDark))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect41);
+                    gridGraph.FillRectangle(tmpBrush, yellowRect);
                 }
                 using (Brush tmpBrush = new SolidBrush(this._rightDark))
                 {
-                    gridGraph.FillRectangle(tmpBrush, midRect42);
+                    gridGraph.FillRectangle(tmpBrush, redRect);
                 }
             }
 

@@ -379,7 +379,7 @@ namespace AppControl
                 _tickFrequency = value;
                 // TickFrequency and TickLargeStep both set the bar's LargeChange, at x100 scale.
                 // Whichever was set last determines the page step.
-                tBar.LargeChange = Convert.ToInt32(_tickFrequency * 100);
+                tBar.LargeChange = _tickFrequency * 100;
                 this.Invalidate();
             }
         }
@@ -628,8 +628,7 @@ namespace AppControl
         #region 设置标签名称
         public string GetLableText()
         {
-            string lableText = "";
-            return lableText;
+            return "";
         }
 
         public void SetLableText(string NameAndTexts)
@@ -904,8 +903,6 @@ namespace AppControl
             switch (_tickStyle)
             {
                 case TickStyle.Both:
-                    float _stepd2 = vStep * 0.5f;
-                    bool yn = _stepd2 > 2;
                     switch (_tickType)
                     {
                         case TickMode.Precision:
@@ -931,7 +928,7 @@ namespace AppControl
                                             // TickFrequency-th position and also at the last
                                             // position, so the MinValue end always carries a
                                             // label. Every other position gets only a short tick.
-                                            if ( Mod((int)i, _tickFrequency) || i==diff)
+                                            if ( Mod(i, _tickFrequency) || i==diff)
                                             {
                                                 g.DrawLine(lpen, new PointF(_LeftPos, currentY), new PointF(_LeftPos + _tickMaxLength, currentY));
                                                 // A translucent grey line one pixel below and one
@@ -1043,7 +1040,7 @@ namespace AppControl
                                         for (int i = 0; i < diff + 1; i++)
                                         {
                                             currentY = vStep * i + yPos;
-                                            if (Mod((int)i, _tickFrequency) || i == diff)
+                                            if (Mod(i, _tickFrequency) || i == diff)
                                             {
                                                 g.DrawLine(lpen, new PointF(_LeftPos, currentY), new PointF(_LeftPos + _tickMaxLength, currentY));
                                                 g.DrawLine(offsetlpen, new PointF(_LeftPos + 1, currentY + 1), new PointF(_LeftPos + tickWidth, currentY + 1));
@@ -1112,8 +1109,6 @@ namespace AppControl
                 // BottomRight draws only on the right side. The label box is built at the left
                 // position and then moved to the right.
                 case TickStyle.BottomRight:
-                    float _stepd2_1 = vStep * 0.5f;
-                    bool yn_1 = _stepd2_1 > 2;
                      switch (_tickType)
                     {
                         case TickMode.Precision:
@@ -1133,7 +1128,7 @@ namespace AppControl
                                         for (int i = 0; i < diff + 1; i++)
                                         {
                                             currentY = vStep * i + yPos;
-                                            if (Mod((int)i, _tickFrequency) || i == diff)
+                                            if (Mod(i, _tickFrequency) || i == diff)
                                             {
                                                 g.DrawLine(lpen, new PointF(_RightPos, currentY), new PointF(_RightPos - _tickMaxLength, currentY));
                                                 g.DrawLine(offsetlpen, new PointF(_RightPos, currentY + 1), new PointF(_RightPos - tickWidth, currentY + 1));

@@ -394,10 +394,10 @@ namespace AppControl
 
             _gainValue = kob_Gain.Value;
 
-            float oldFeq = txt_Gain.Value;
+            float oldGain = txt_Gain.Value;
             txt_Gain.Value = _gainValue;
 
-            if (oldFeq != _gainValue)
+            if (oldGain != _gainValue)
                 if (ValueChanged != null)
                 {
                     ValueChanged(this, e);

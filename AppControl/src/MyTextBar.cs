@@ -438,7 +438,7 @@ namespace AppControl
                 _tickFrequency = value;
                 // The frequency is given in display units and kept in hundredths on the bar; e.g.
                 // 6 becomes 600, one tick label per 6 units.
-                this.tBar.TickFrequency = Convert.ToInt32(_tickFrequency * 100);
+                this.tBar.TickFrequency = _tickFrequency * 100;
                 this.pTick.Invalidate();
             }
             get { return _tickFrequency; }
@@ -705,7 +705,7 @@ namespace AppControl
             {
                 // Only 1 means muted; any other value gives the normal look, but the raw byte is
                 // still stored.
-                if (value == (byte)1)
+                if (value == 1)
                 {
                     this.btn_Mute.NormalImage = AssemblyHelper.GetImage("Brunette.MyTextBar.disenblenormal.png");
                     this.btn_Mute.HoverImage = AssemblyHelper.GetImage("Brunette.MyTextBar.disenblehover.png");
@@ -734,7 +734,7 @@ namespace AppControl
             }
             set
             {
-                if (value == (byte)1)
+                if (value == 1)
                 {
                     this.btn_Phase.NormalImage = AssemblyHelper.GetImage("Brunette.MyTextBar.normal.png");
                     this.btn_Phase.HoverImage = AssemblyHelper.GetImage("Brunette.MyTextBar.hover.png");
@@ -998,13 +998,13 @@ namespace AppControl
         /// </summary>
         private void btn_Mute_Click(object sender, EventArgs e)
         {
-            if (this.MuteValue == (byte)1)
+            if (this.MuteValue == 1)
             {
-                this.MuteValue = (byte)0;
+                this.MuteValue = 0;
             }
             else
             {
-                this.MuteValue = (byte)1;
+                this.MuteValue = 1;
             }
             if (onMuteButtonClick != null)
             {
@@ -1026,13 +1026,13 @@ namespace AppControl
         /// </summary>
         private void btn_Phase_Click(object sender, EventArgs e)
         {
-            if (this.PhaseValue == (byte)1)
+            if (this.PhaseValue == 1)
             {
-                this.PhaseValue = (byte)0;
+                this.PhaseValue = 0;
             }
             else
             {
-                this.PhaseValue = (byte)1;
+                this.PhaseValue = 1;
             }
             if (onPhaseButtonClick != null)
             {
@@ -1112,11 +1112,7 @@ namespace AppControl
             if (_value != tBar.Value / 100f)
             {
                 // Scales to track units; e.g. -12.3 becomes -1230.
-                int tbarValue = Convert.ToInt32(this._value * 100);
-
                 tBar.Value = Convert.ToInt32(_value * 100);
-
-                tBar.Value = tbarValue;
 
                 if (this.onValueChanged != null)
                 {
@@ -1238,7 +1234,7 @@ namespace AppControl
 
             // Key steps work on the float value, not on the track units, and are clamped to
             // _minValue.._maxValue before rounding to Places.
-            float step = _value;
+            float newValue = _value;
             string format = "0.".PadRight(_places + 2, '0');
             //当按键按下时触发
 
@@ -1252,17 +1248,17 @@ namespace AppControl
 
                         // Left and Down lower the value by one SmallChange; e.g. -10.0 with
                         // SmallChange 1 becomes -11.0.
-                        step -= _smallChange;
+                        newValue -= _smallChange;
 
-                        if (step < _minValue)
+                        if (newValue < _minValue)
                         {
-                            step = _minValue;
+                            newValue = _minValue;
                         }
-                        step = float.Parse(step.ToString(format));
+                        newValue = float.Parse(newValue.ToString(format));
 
                         // Setting Value updates the text box and the bar; ValueChanged is then
                         // raised even when the value was already at the limit.
-                        Value = step;
+                        Value = newValue;
 
                         if (this.onValueChanged != null)
                         {
@@ -1270,15 +1266,15 @@ namespace AppControl
                         }
                         break;
                     case Keys.Up://按键 ↑ 时
-                        step += _smallChange;
+                        newValue += _smallChange;
 
-                        if (step > _maxValue)
+                        if (newValue > _maxValue)
                         {
-                            step = _maxValue;
+                            newValue = _maxValue;
                         }
 
-                        step = float.Parse(step.ToString(format));
-                        Value = step;
+                        newValue = float.Parse(newValue.ToString(format));
+                        Value = newValue;
 
                         if (this.onValueChanged != null)
                         {
@@ -1288,15 +1284,15 @@ namespace AppControl
                     // Page Down moves by SmallChange, the same step as the arrow keys, not by
                     // LargeChange.
                     case Keys.Next://按键 Page下 时
-                        step -= _smallChange;
+                        newValue -= _smallChange;
 
-                        if (step < _minValue)
+                        if (newValue < _minValue)
                         {
-                            step = _minValue;
+                            newValue = _minValue;
                         }
-                        step = float.Parse(step.ToString(format));
+                        newValue = float.Parse(newValue.ToString(format));
 
-                        Value = step;
+                        Value = newValue;
 
                         if (this.onValueChanged != null)
                         {
@@ -1305,15 +1301,15 @@ namespace AppControl
                         break;
                     // Page Up also moves by SmallChange only.
                     case Keys.Prior://按键 Page上 时
-                        step += _smallChange;
+                        newValue += _smallChange;
 
-                        if (step > _maxValue)
+                        if (newValue > _maxValue)
                         {
-                            step = _maxValue;
+                            newValue = _maxValue;
                         }
 
-                        step = float.Parse(step.ToString(format));
-                        Value = step;
+                        newValue = float.Parse(newValue.ToString(format));
+                        Value = newValue;
 
                         if (this.onValueChanged != null)
                         {
@@ -1420,7 +1416,6 @@ namespace AppControl
             }
 
             //绘制最大值
-            text = Convert.ToString(maximum / this.tBar.TickMultiple, 10);
             curText = maximum / this.tBar.TickMultiple;
             text = curText.ToString();
             if (curText > 0) text = "+" + text;

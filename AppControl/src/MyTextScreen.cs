@@ -343,16 +343,16 @@ namespace AppControl
             // gives (178 * 0.5) = 89.
             float x = (int)((rec.Width - Offset * 2) * ratio);
 
-            float lost = blockWidth + space;
+            float pitch = blockWidth + space;
 
-            float len = x / lost * lost;
+            float len = x / pitch * pitch;
 
             //进度条值大于MaxValue的99%时，使进度条的值扩展到最大
             if (ratio > 0.99f)
             {
                 if (rec.Width- Offset * 2- len > 0)
                 {
-                    len += (rec.Width - Offset * 2 - len) / lost;
+                    len += (rec.Width - Offset * 2 - len) / pitch;
                 }
             }
 
@@ -361,21 +361,21 @@ namespace AppControl
             float Y = rec.Top + Offset;
 
             float H=rec.Height - Offset * 2;
-            float i = lost;
-            // One block is drawn per full lost step; with space 0, adjacent blocks touch. With len
+            float i = pitch;
+            // One block is drawn per full pitch step; with space 0, adjacent blocks touch. With len
             // 89 that makes 14 blocks, covering 84 px.
             while (i <= len)
             {
                 g.FillRectangle(brush, startX, Y, blockWidth, H);
 
-                startX += lost;
-                i += lost;
+                startX += pitch;
+                i += pitch;
             }
 
             //绘制长度不足lost的尾巴
             float tail = rec.Width - startX - Offset;
 
-            if (tail > 0 && tail < lost)
+            if (tail > 0 && tail < pitch)
             {
                 float width = rec.Width - startX - Offset;
 

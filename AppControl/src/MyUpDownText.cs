@@ -429,7 +429,7 @@ namespace AppControl
         [Description("文本框下拉按钮的图标")]
         [Browsable(false)]
         [Category("附加属性")]
-        private Image DownButtonIcon
+        private Image DownSpinIcon
         {
             get
             {
@@ -438,7 +438,7 @@ namespace AppControl
             set
             {
                 _downSpinIcon = value;
-                this.Invalidate(this.DownSpinButtonRect1);
+                this.Invalidate(this.DownSpinButtonRect);
                 PositionTextBox();
             }
         }
@@ -511,7 +511,7 @@ namespace AppControl
                 return new Rectangle(this.Width - _downSpinIcon.Width, 2, 20, this.Height / 2 - 2);
             }
         }
-        protected virtual Rectangle DownSpinButtonRect1
+        protected virtual Rectangle DownSpinButtonRect
         {
             get
             {
@@ -626,7 +626,7 @@ namespace AppControl
             }
             else
             {
-                Rectangle rect = this.DownSpinButtonRect1;
+                Rectangle rect = this.DownSpinButtonRect;
                 if (_downSpinMouseState == EMouseState.Down)
                 {
                     using (Image img = AssemblyHelper.GetImage(ControlMess.AppStyle + ".UpDownText.spin_pushed_down.png"))
@@ -688,8 +688,7 @@ namespace AppControl
             }
             // Parsing uses the current culture, so the decimal separator the user types must match
             // it.
-            bool b = float.TryParse(str, out tempValue);
-            if (!b)
+            if (!float.TryParse(str, out tempValue))
                 tempValue = _value;
             if (tempValue > _maxValue)
                 tempValue = _maxValue;
@@ -806,7 +805,7 @@ namespace AppControl
 
             if (_showUpDown)
             {
-                if (_downSpinIcon != null && (this.DownSpinButtonRect1.Contains(e.Location) || this.UpSpinButtonRect.Contains(e.Location)))
+                if (_downSpinIcon != null && (this.DownSpinButtonRect.Contains(e.Location) || this.UpSpinButtonRect.Contains(e.Location)))
                 {
                     Cursor = Cursors.Hand;
                 }
@@ -844,7 +843,7 @@ namespace AppControl
                     this._cbtn = 0;
                     if (_downSpinIcon != null)
                     {
-                        if (this.DownSpinButtonRect1.Contains(e.Location))
+                        if (this.DownSpinButtonRect.Contains(e.Location))
                         {
                             _downSpinMouseState = EMouseState.Down;
                             // The up and down areas do not overlap, so at most one branch below
@@ -1116,7 +1115,7 @@ namespace AppControl
         {
             int key = Convert.ToInt32(e.KeyChar);
 
-            if (key == 13)
+            if (key == (int)Keys.Enter)
             {
                 // Character 13 is Enter. Sending {TAB} moves focus to the next control, so
                 // pressing Enter behaves like leaving the field.

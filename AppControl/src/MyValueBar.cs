@@ -313,7 +313,7 @@ namespace AppControl
                 _tickFrequency = value;
                 // Tick spacing is also in hundredths, so 5 becomes 600 positions apart on the
                 // track bar only after scaling, here 500.
-                tBar.TickFrequency = Convert.ToInt32(_tickFrequency * 100); 
+                tBar.TickFrequency = _tickFrequency * 100; 
             }
         }
 
@@ -582,7 +582,7 @@ namespace AppControl
                         // goes below MinValue.
                         if (val < _minValue) { val = _minValue; }
                         val = float.Parse(val.ToString(format));
-                        Value = (float)val;
+                        Value = val;
                         if (ValueChanged != null)
                         {
                             ValueChanged(this, new EventArgs());
@@ -595,7 +595,7 @@ namespace AppControl
                         // goes above MaxValue.
                         if (val > _maxValue) { val = _maxValue; }
                         val = float.Parse(val.ToString(format));
-                        Value = (float)val;
+                        Value = val;
                         if (ValueChanged != null)
                         {
                             ValueChanged(this, new EventArgs());
@@ -606,7 +606,7 @@ namespace AppControl
                         val -= _ncrement;
                         if (val < _minValue) { val = _minValue; }
                         val = float.Parse(val.ToString(format));
-                        Value = (float)val;
+                        Value = val;
                         if (ValueChanged != null)
                         {
                             ValueChanged(this, new EventArgs());
@@ -616,7 +616,7 @@ namespace AppControl
                         val += _ncrement;
                         if (val > _maxValue) { val = _maxValue; }
                         val = float.Parse(val.ToString(format));
-                        Value = (float)val;
+                        Value = val;
                         if (ValueChanged != null)
                         {
                             ValueChanged(this, new EventArgs());
@@ -632,8 +632,7 @@ namespace AppControl
 
         public string GetLableText() 
         {
-            string nameAndtext = "";
-            return nameAndtext;
+            return "";
         }
 
         public void SetLableText(string NameAndTexts) { }

@@ -19,8 +19,8 @@ namespace AppControl
         /// Only 26 letters exist, so at most 26 inputs can get a label; the InputNum setter keeps
         /// the count within this.
         /// </summary>
-        private List<string> Inlist = new List<string>() { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
-        private List<string> _inlist = new List<string>();
+        private List<string> InputLetters = new List<string>() { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z" };
+        private List<string> _selectedInputs = new List<string>();
         private string _outPutText = "Output1 = ";
         private string _outputName = "Output0";
         private List<string> _routeList = new List<string>();
@@ -221,7 +221,7 @@ namespace AppControl
             set
             {
                 _routeList = value;
-                _inlist.Clear();
+                _selectedInputs.Clear();
                 foreach (ButtonItem bi in btn_Inlist.Items) bi.IsSelect = false;
                 // Each entry selects the first item whose Name followed by '-' it contains, e.g.
                 // "In2-Output0" selects In2; the break stops one entry from selecting more than one item.
@@ -232,7 +232,7 @@ namespace AppControl
                         if (s.Contains(item.Name + "-"))
                         {
                             item.IsSelect = true;
-                            _inlist.Add(item.Text);
+                            _selectedInputs.Add(item.Text);
                             break;
                         }
                     }
@@ -240,8 +240,8 @@ namespace AppControl
                 string sRouting = _outPutText + " ";
                 if (_routeList.Count > 1)
                     sRouting += "Sum of ";
-                _inlist.Sort();
-                foreach (string ss in _inlist)
+                _selectedInputs.Sort();
+                foreach (string ss in _selectedInputs)
                 {
                     sRouting += (ss + "+");
                 }
@@ -295,7 +295,7 @@ namespace AppControl
                 ButtonItem a = new ButtonItem();
                 // Name ("In0", "In1", …) feeds the route entries; Text (A, B, …) feeds the label.
                 a.Name = "In" + i;
-                a.Text = Inlist[i];
+                a.Text = InputLetters[i];
                 btn_Inlist.Items.Add(a);
             }
             // No gap after the last button: with 30-px items, 5-px spacing and 8 inputs,
@@ -339,12 +339,12 @@ namespace AppControl
             if (item.IsSelect)
             {
                 _routeList.Add(sDes);
-                _inlist.Add(item.Text);
+                _selectedInputs.Add(item.Text);
             }
             else
             {
                 _routeList.Remove(sDes);
-                _inlist.Remove(item.Text);
+                _selectedInputs.Remove(item.Text);
             }
             // 重组标签内容
             string sRouting = _outPutText;
@@ -352,8 +352,8 @@ namespace AppControl
                 sRouting += " Sum of ";
             // Sorting lists the inputs alphabetically whatever the click order, e.g. clicking C
             // then A shows "A+C".
-            _inlist.Sort();
-            foreach (string s in _inlist)
+            _selectedInputs.Sort();
+            foreach (string s in _selectedInputs)
             {
                 sRouting += (s + "+");
             }
