@@ -248,7 +248,7 @@ namespace AppClient
         /// </summary>
         public static string GetLrOtherChn(string schn)
         {
-            string London = "";
+            string otherChn = "";
             DataRow[] currSelect = OutSetDt.Select("chn='" + schn + "'");
 
             byte site = System.Convert.ToByte(currSelect[0]["site"].ToString());
@@ -261,8 +261,8 @@ namespace AppClient
             side1 = 1;
             DataRow[] RLDatas = OutSetDt.Select("site=" + site + " and side=" + side1 + " and spk=" + spk);
             if(RLDatas.Length > 0)
-            London = RLDatas[0]["chn"].ToString();
-            return London;
+            otherChn = RLDatas[0]["chn"].ToString();
+            return otherChn;
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace AppClient
             // The list holds references to the channel's own ProHlpf objects and PEQ array, not
             // clones. Edits made to the source channel after copying change what a later paste
             // applies.
-            List<object> lot = new List<object>();
+            List<object> filters = new List<object>();
             ProHlpf hpf = new ProHlpf();
             // A channel without a high- or low-pass still stores a blank ProHlpf. This keeps the
             // positions fixed at 0 = HPF, 1 = LPF, 2 = PEQ array, which PrasteFilter reads by
@@ -368,16 +368,16 @@ namespace AppClient
             {
                 lpf = dm.LpfList[chn];
             }
-            lot.Add(hpf);
-            lot.Add(lpf);
-            lot.Add(dm.PeqList[chn]);
+            filters.Add(hpf);
+            filters.Add(lpf);
+            filters.Add(dm.PeqList[chn]);
             if (CopyDic.ContainsKey(key))
             {
-                CopyDic[key] = lot;
+                CopyDic[key] = filters;
             }
             else
             {
-                CopyDic.Add(key, lot);
+                CopyDic.Add(key, filters);
             }
         }
 
@@ -390,13 +390,12 @@ namespace AppClient
         public static void PrasteFilter(string Ex, DataRow dr, string chn)
         {
             string key = Ex + CSysMess.CurDevRow["proid"];
-            object obj = CopyDic[key];
-            List<object> lot = obj as List<object>;
+            List<object> filters = CopyDic[key] as List<object>;
 
             DevMess dm = dr["mess"] as DevMess;
             if (dm.HpfList.ContainsKey(chn))
             {
-                ProHlpf hpf = (ProHlpf)lot[0];
+                ProHlpf hpf = (ProHlpf)filters[0];
                 dm.HpfList[chn].Hlpf.Bypass = hpf.Hlpf.Bypass;
                 dm.HpfList[chn].Hlpf.Fc = hpf.Hlpf.Fc;
                 dm.HpfList[chn].Hlpf.Type = hpf.Hlpf.Type;
@@ -404,13 +403,13 @@ namespace AppClient
             }
             if (dm.LpfList.ContainsKey(chn))
             {
-                ProHlpf hpf = (ProHlpf)lot[1];
+                ProHlpf hpf = (ProHlpf)filters[1];
                 dm.LpfList[chn].Hlpf.Bypass = hpf.Hlpf.Bypass;
                 dm.LpfList[chn].Hlpf.Fc = hpf.Hlpf.Fc;
                 dm.LpfList[chn].Hlpf.Type = hpf.Hlpf.Type;
                FrameBuild.BuildFrame(dr, dm.LpfList[chn], 5, false);
             }
-            ProPeq[] eqs = (ProPeq[])(lot[2]);
+            ProPeq[] eqs = (ProPeq[])(filters[2]);
             // The loop runs over the copied band count, so the target channel needs at least as
             // many PEQ bands as the source.
             for (int i = 0; i < eqs.Length; i++)
@@ -434,7 +433,7 @@ namespace AppClient
         /// </summary>
         public static void CheckCMenu(MyContextMenuStrip CMenu, DataRow dr)
         {
-            Control sourceCtr=((ContextMenuStrip)CMenu).SourceControl;
+            Control sourceCtr=CMenu.SourceControl;
             foreach (string key in CopyDic.Keys)
             {
                 string[] keys = key.Replace("Copy", "Paste").Split('_');
@@ -447,9 +446,9 @@ namespace AppClient
                     continue;
                 }
                 string pasteKey = "cm_" + keys[0];
-                if (((ToolStrip)CMenu).Items.ContainsKey(pasteKey))
+                if (CMenu.Items.ContainsKey(pasteKey))
                 {
-                    ((ToolStrip)CMenu).Items[pasteKey].Enabled = true;
+                    CMenu.Items[pasteKey].Enabled = true;
                 }
             }
         }
@@ -570,8 +569,7 @@ namespace AppClient
             {
                 return sText;
             }
-            string CH = "ctext";
-            sText = drs[0][CH].ToString();
+            sText = drs[0]["ctext"].ToString();
             return sText;
         }
         /// <summary>
@@ -589,8 +587,7 @@ namespace AppClient
             {
                 return sText;
             }
-            string CH = "ctext";
-            sText = drs[0][CH].ToString();
+            sText = drs[0]["ctext"].ToString();
             return sText;
         }
         /// <summary>
@@ -716,7 +713,7 @@ namespace AppClient
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+                LogHelper.WriteLog(CSysMess.DBConnectString, ex);
             }
         }
         #endregion
@@ -800,94 +797,94 @@ namespace AppClient
         public static DevArchive BuildArchive(DataRow dr)
         {
             DevMess dm = dr["mess"] as DevMess;
-            DevArchive ary = new DevArchive();
+            DevArchive archive = new DevArchive();
             //特性模块
-            ary.DevSineWave = dm.DevSineWave.Clone() as ProSineWave;
-            ary.DevPinkNoise = dm.DevPinkNoise.Clone() as ProPinkNoise;
-            ary.DevWhiteNoise = dm.DevWhiteNoise.Clone() as ProWhiteNoise;
-            ary.RouteMode = dm.RouteMode.Clone() as ProRouteMode;
-            ary.InputModeNameList = dm.InputModeList.Keys.ToArray().Clone() as string[];
-            ary.MixerNameList = dm.MixerList.Keys.ToArray().Clone() as string[];
+            archive.DevSineWave = dm.DevSineWave.Clone() as ProSineWave;
+            archive.DevPinkNoise = dm.DevPinkNoise.Clone() as ProPinkNoise;
+            archive.DevWhiteNoise = dm.DevWhiteNoise.Clone() as ProWhiteNoise;
+            archive.RouteMode = dm.RouteMode.Clone() as ProRouteMode;
+            archive.InputModeNameList = dm.InputModeList.Keys.ToArray().Clone() as string[];
+            archive.MixerNameList = dm.MixerList.Keys.ToArray().Clone() as string[];
 
-            ary.PresetIndex = dm.PresetIndex;
+            archive.PresetIndex = dm.PresetIndex;
             // InDelayList and CompList are only allocated when the device has input delays or
             // compressors, and stay null otherwise. TbCurrPreset reads them only under the same
             // conditions.
             if (dm.DelayList.ContainsKey("In0"))
             {
-                ary.InDelayList = new ProDelay[dm.InputNum];
+                archive.InDelayList = new ProDelay[dm.InputNum];
             }
             // Arrays are sized by InputNum and OutputNum, so InputNames and OutputNames must not
             // hold more keys than these counts.
-            ary.OutDelayList = new ProDelay[dm.OutputNum];
-            ary.InGainList = new ProGain[dm.InputNum];
-            ary.OutGainList = new ProGain[dm.OutputNum];
-            ary.InPeqCount = dm.InPeqCount;
-            ary.InPeqList = new ProPeq[dm.InputNum, dm.InPeqCount];
-            ary.OutPeqList = new ProPeq[dm.OutputNum, dm.OutPeqCount];
-            ary.NgBypassList = new ProBypass[dm.InputNum];
-            ary.NoiseGateList = new ProRmsDrc[dm.InputNum];
-            ary.ClipList = new ProPeakDrc[dm.OutputNum];
-            ary.ClipBypassList = new ProBypass[dm.OutputNum];
-            ary.CompBypassList = new ProBypass[dm.OutputNum];
+            archive.OutDelayList = new ProDelay[dm.OutputNum];
+            archive.InGainList = new ProGain[dm.InputNum];
+            archive.OutGainList = new ProGain[dm.OutputNum];
+            archive.InPeqCount = dm.InPeqCount;
+            archive.InPeqList = new ProPeq[dm.InputNum, dm.InPeqCount];
+            archive.OutPeqList = new ProPeq[dm.OutputNum, dm.OutPeqCount];
+            archive.NgBypassList = new ProBypass[dm.InputNum];
+            archive.NoiseGateList = new ProRmsDrc[dm.InputNum];
+            archive.ClipList = new ProPeakDrc[dm.OutputNum];
+            archive.ClipBypassList = new ProBypass[dm.OutputNum];
+            archive.CompBypassList = new ProBypass[dm.OutputNum];
             if (dm.CompList.Keys.Count > 0)
             {
-                ary.CompList = new ProRmsDrc[dm.OutputNum];
+                archive.CompList = new ProRmsDrc[dm.OutputNum];
             }
-            ary.HpfList = new ProHlpf[dm.OutputNum];
-            ary.LpfList = new ProHlpf[dm.OutputNum];
-            ary.MixerList = new ProMixer[ary.MixerNameList.Length];
+            archive.HpfList = new ProHlpf[dm.OutputNum];
+            archive.LpfList = new ProHlpf[dm.OutputNum];
+            archive.MixerList = new ProMixer[archive.MixerNameList.Length];
             if (dm.InputModeList.Keys.Count > 0)
             {
-                ary.InputModeList = new ProInputMode[dm.InputModeList.Keys.Count];
-                ary.InputModeNameList = dm.InputModeList.Keys.ToArray().Clone() as string[];
-                for (int i = 0; i < ary.InputModeNameList.Length; i++)
+                archive.InputModeList = new ProInputMode[dm.InputModeList.Keys.Count];
+                archive.InputModeNameList = dm.InputModeList.Keys.ToArray().Clone() as string[];
+                for (int i = 0; i < archive.InputModeNameList.Length; i++)
                 {
-                    ary.InputModeList[i] = ((dm.InputModeList[ary.InputModeNameList[i]] as ProInputMode).Clone() as ProInputMode);
+                    archive.InputModeList[i] = ((dm.InputModeList[archive.InputModeNameList[i]] as ProInputMode).Clone() as ProInputMode);
                 }
             }
             //输入参数
             for (int i = 0; i < dm.InputNames.Keys.Count; i++)
             {
                 string chn = dm.InputNames.Keys.ToArray()[i];
-                ary.InGainList[i] = dm.GainList[chn].Clone() as ProGain;
-                ary.NgBypassList[i] = (dm.NgBypassList[chn].Clone() as ProBypass);
-                ary.NoiseGateList[i] = dm.NoiseGateList[chn].Clone() as ProRmsDrc;
+                archive.InGainList[i] = dm.GainList[chn].Clone() as ProGain;
+                archive.NgBypassList[i] = (dm.NgBypassList[chn].Clone() as ProBypass);
+                archive.NoiseGateList[i] = dm.NoiseGateList[chn].Clone() as ProRmsDrc;
                 if (dm.DelayList.ContainsKey(chn))
                 {
-                    ary.InDelayList[i] = dm.DelayList[chn].Clone() as ProDelay;
+                    archive.InDelayList[i] = dm.DelayList[chn].Clone() as ProDelay;
                 }
                 for (int j = 0; j < dm.InPeqCount; j++)
                 {
-                    ary.InPeqList[i, j] = dm.PeqList[chn][j].Clone() as ProPeq;
+                    archive.InPeqList[i, j] = dm.PeqList[chn][j].Clone() as ProPeq;
                 }
             }
             //输出参数
             for (int i = 0; i < dm.OutputNames.Keys.Count; i++)
             {
                 string chn = dm.OutputNames.Keys.ToArray()[i];
-                ary.OutDelayList[i] = dm.DelayList[chn].Clone() as ProDelay;
-                ary.OutGainList[i] = dm.GainList[chn].Clone() as ProGain;
-                ary.ClipList[i] = dm.ClipList[chn].Clone() as ProPeakDrc;
-                ary.ClipBypassList[i] = dm.ClipBypassList[chn].Clone() as ProBypass;
+                archive.OutDelayList[i] = dm.DelayList[chn].Clone() as ProDelay;
+                archive.OutGainList[i] = dm.GainList[chn].Clone() as ProGain;
+                archive.ClipList[i] = dm.ClipList[chn].Clone() as ProPeakDrc;
+                archive.ClipBypassList[i] = dm.ClipBypassList[chn].Clone() as ProBypass;
                 if (dm.CompList.ContainsKey(chn))
                 {
-                    ary.CompList[i] = dm.CompList[chn].Clone() as ProRmsDrc;
-                    ary.CompBypassList[i] = dm.CompBypassList[chn].Clone() as ProBypass;
+                    archive.CompList[i] = dm.CompList[chn].Clone() as ProRmsDrc;
+                    archive.CompBypassList[i] = dm.CompBypassList[chn].Clone() as ProBypass;
                 }
-                ary.HpfList[i] = dm.HpfList[chn].Clone() as ProHlpf;
-                ary.LpfList[i] = dm.LpfList[chn].Clone() as ProHlpf;
+                archive.HpfList[i] = dm.HpfList[chn].Clone() as ProHlpf;
+                archive.LpfList[i] = dm.LpfList[chn].Clone() as ProHlpf;
                 for (int j = 0; j < dm.OutPeqCount; j++)
                 {
-                    ary.OutPeqList[i, j] = dm.PeqList[chn][j].Clone() as ProPeq;
+                    archive.OutPeqList[i, j] = dm.PeqList[chn][j].Clone() as ProPeq;
                 }
             }
             //混音器
-            for (int i = 0; i < ary.MixerNameList.Length; i++)
+            for (int i = 0; i < archive.MixerNameList.Length; i++)
             {
-                ary.MixerList[i] = dm.MixerList[ary.MixerNameList[i]].Clone() as ProMixer;
+                archive.MixerList[i] = dm.MixerList[archive.MixerNameList[i]].Clone() as ProMixer;
             }
-            return ary;
+            return archive;
         }
     
         /// <summary>
@@ -1055,7 +1052,7 @@ namespace AppClient
             catch (Exception ex)
             {
                 ok = false;
-                LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+                LogHelper.WriteLog(CSysMess.DBConnectString, ex);
             }
             return ok;
         }
@@ -1463,7 +1460,7 @@ namespace AppClient
                 DataFrame dfr3 = FrameBuild.BuildFrame(dr, dm.DevPinkNoise, funIndex);
                 func.Enqueue(dfr3);
             }
-            dm.PresetIndex = (byte)0;
+            dm.PresetIndex = 0;
             return func;
         }
         #endregion

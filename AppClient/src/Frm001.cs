@@ -32,11 +32,11 @@ namespace AppClient
         {
             DevMess message = CSysMess.CurDevRow["mess"] as DevMess;
             // The product id is stored as text, and a non-numeric value makes Convert throw.
-            uint num = Convert.ToUInt32(CSysMess.CurDevRow["proid"].ToString());
+            uint proId = Convert.ToUInt32(CSysMess.CurDevRow["proid"].ToString());
             string path = Application.StartupPath + "\\img";
-            // str2 keeps the bare image folder while path gets a file name in the switch. If no
+            // imgDir keeps the bare image folder while path gets a file name in the switch. If no
             // case matches, path stays the folder, so File.Exists is false and no photo is loaded.
-            string str2 = path;
+            string imgDir = path;
             Form comp = null;
             if (this.pnl_In.Controls.Count > 0)
             {
@@ -47,7 +47,7 @@ namespace AppClient
             {
                 canvas = this.pnl.Controls[0] as Form;
             }
-            switch (num)
+            switch (proId)
             {
                 case 0x1020317:
                     // pnl_Right is docked right, so its width (0x2ce = 718 px here) sets how wide
@@ -144,9 +144,9 @@ namespace AppClient
             (canvas as IForm).InitiParam();
             try
             {
-                if (!System.IO.Directory.Exists(str2))
+                if (!System.IO.Directory.Exists(imgDir))
                 {
-                    System.IO.Directory.CreateDirectory(str2);
+                    System.IO.Directory.CreateDirectory(imgDir);
                     // A folder that was just created holds no photo, so the designer's default
                     // image stays.
                     return;

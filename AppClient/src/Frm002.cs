@@ -208,9 +208,7 @@ namespace AppClient
         //Vu刷新
         private void DspVuRefresh(string key)
         {
-            MethodInvoker invoker = null;
-            if (invoker == null)
-                invoker = delegate
+            MethodInvoker invoker = delegate
                 {
                     // Levels from any device other than the current one are ignored.
                     if (key != CSysMess.CurDevRow["guid"].ToString()) return;
@@ -272,7 +270,7 @@ namespace AppClient
             MyTextBar tb = sender as MyTextBar;
             var dm = CSysMess.CurDevRow["mess"] as DevMess;
             dm.GainList[tb.Name].Gain.Phase = tb.PhaseValue;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[tb.Name], (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[tb.Name], 5, false);
         }
 
         void tb_MuteButtonClick(object sender, EventArgs e)
@@ -280,7 +278,7 @@ namespace AppClient
             MyTextBar tb = sender as MyTextBar;
             var dm = CSysMess.CurDevRow["mess"] as DevMess;
             dm.GainList[tb.Name].Gain.Mute = tb.MuteValue;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[tb.Name], (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[tb.Name], 5, false);
         }
 
         void tb_UpDowClick(object sender, EventArgs e)
@@ -309,7 +307,7 @@ namespace AppClient
         private void tm_Elapsed(object sender, ElapsedEventArgs e)
         {
             var dm = CSysMess.CurDevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[tm.Channel], (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[tm.Channel], 5, false);
 
             // AutoReset is true, so tm disables itself after one send.
             this.tm.Enabled = false;
@@ -324,10 +322,10 @@ namespace AppClient
         {
             this.ReadVu = false;
             FrmMain main = AppCommon.OpenForm["FrmMain"] as FrmMain;
-            Frm003 frm002 = AppCommon.OpenForm["Frm003"] as Frm003;
-            frm002.RefreshForm();
-            main.AddForm(frm002);
-            frm002.ReadVu = true;
+            Frm003 frm003 = AppCommon.OpenForm["Frm003"] as Frm003;
+            frm003.RefreshForm();
+            main.AddForm(frm003);
+            frm003.ReadVu = true;
             AppCommon.ShowInGain = false;
         }
         #endregion

@@ -161,7 +161,7 @@ namespace AppClient
         private static void SendGain(string chn)
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[chn], (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[chn], 5, false);
         }
 
         private static Gain GetGain(MyTextBar tb)

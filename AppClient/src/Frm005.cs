@@ -138,13 +138,13 @@ namespace AppClient
                 if (!(ctr is MyChannelView))
                     continue;
 
-                MyChannelView mealt = ctr as MyChannelView;
-                mealt.MaxGainValue = float.Parse(drGain[0]["maxvalue"].ToString());
-                mealt.MinGainValue = float.Parse(drGain[0]["minvalue"].ToString());
-                mealt.MaxDelayValue = float.Parse(drDelay[0]["maxvalue"].ToString());
-                mealt.MinDelayValue = float.Parse(drDelay[0]["minvalue"].ToString());
-                mealt.LevelMaxValue = mealt.MaxGainValue;
-                mealt.LevelMinValue = mealt.MinGainValue;
+                MyChannelView view = ctr as MyChannelView;
+                view.MaxGainValue = float.Parse(drGain[0]["maxvalue"].ToString());
+                view.MinGainValue = float.Parse(drGain[0]["minvalue"].ToString());
+                view.MaxDelayValue = float.Parse(drDelay[0]["maxvalue"].ToString());
+                view.MinDelayValue = float.Parse(drDelay[0]["minvalue"].ToString());
+                view.LevelMaxValue = view.MaxGainValue;
+                view.LevelMinValue = view.MinGainValue;
             }
         }
 

@@ -1365,7 +1365,7 @@ namespace AppClient
         /// </summary>
         public void RefreshForm()
         {
-            var dic = CSysMess.CurDevRow["mess"] as DevMess;
+            var mess = CSysMess.CurDevRow["mess"] as DevMess;
 
             foreach (Control item in this.pnl.Controls)
             {
@@ -1390,7 +1390,7 @@ namespace AppClient
                 {
                     var oitem = (item as RouteControl);
 
-                    oitem.MixerList = dic.MixerList;
+                    oitem.MixerList = mess.MixerList;
                 }
             }
 
@@ -1403,14 +1403,14 @@ namespace AppClient
                     // leaves that bar unchanged.
                     var key = oitem.Name + "-" + this.currRoute.OutChannel;
 
-                    if (!dic.MixerList.ContainsKey(key))
+                    if (!mess.MixerList.ContainsKey(key))
                     {
                         continue;
                     }
 
-                    oitem.Value = dic.MixerList[key].Mixer.Gain;
+                    oitem.Value = mess.MixerList[key].Mixer.Gain;
                     // A muted pair disables its bar.
-                    oitem.Enabled = dic.MixerList[key].Mixer.Mute == 0;
+                    oitem.Enabled = mess.MixerList[key].Mixer.Mute == 0;
                 }
             }
             
@@ -1491,7 +1491,7 @@ namespace AppClient
             // With no current device there is nothing to change.
             if (CSysMess.CurDevRow == null) return;
 
-            var dic = CSysMess.CurDevRow["mess"] as DevMess;
+            var mess = CSysMess.CurDevRow["mess"] as DevMess;
             var fitem = sender as ToolStripMenuItem;
             var pitem = fitem.OwnerItem as ToolStripMenuItem;
             // The parent menu name encodes the group as "ts_<site>_<side>", so "ts_0_1" gives site
@@ -1542,10 +1542,10 @@ namespace AppClient
                 // The delay record carries the assignment to the device. Unused1 holds the site,
                 // Unused2 the side and Unused3 the speaker kind. Reset and load read them back in
                 // the same mapping.
-                dic.DelayList[this.currOut.Name].Delay.Unused2 = this.currOut.XSide;
-                dic.DelayList[this.currOut.Name].Delay.Unused1 = this.currOut.ZSite;
-                dic.DelayList[this.currOut.Name].Delay.Unused3 = this.currOut.Spk;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dic.DelayList[this.currOut.Name], 5, false);
+                mess.DelayList[this.currOut.Name].Delay.Unused2 = this.currOut.XSide;
+                mess.DelayList[this.currOut.Name].Delay.Unused1 = this.currOut.ZSite;
+                mess.DelayList[this.currOut.Name].Delay.Unused3 = this.currOut.Spk;
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[this.currOut.Name], 5, false);
 
                 var owin = AppCommon.OpenForm["Frm001"] as Frm001;
 
@@ -1556,18 +1556,18 @@ namespace AppClient
                 var omrow = AppCommon.OutNameDt.Select("filedname='" + fitem.Name + "'");
                 byte HType = Convert.ToByte(omrow[0]["htype"].ToString());
                 
-                dic.HpfList[this.currOut.Name].Hlpf.Type = HType;
-                dic.HpfList[this.currOut.Name].Hlpf.Bypass = Convert.ToByte(omrow[0]["hbp"].ToString());
-                dic.HpfList[this.currOut.Name].Hlpf.Fc = Convert.ToUInt32(omrow[0]["hfc"].ToString());
+                mess.HpfList[this.currOut.Name].Hlpf.Type = HType;
+                mess.HpfList[this.currOut.Name].Hlpf.Bypass = Convert.ToByte(omrow[0]["hbp"].ToString());
+                mess.HpfList[this.currOut.Name].Hlpf.Fc = Convert.ToUInt32(omrow[0]["hfc"].ToString());
 
                 byte LType = Convert.ToByte(omrow[0]["ltype"].ToString());
 
-                dic.LpfList[this.currOut.Name].Hlpf.Type = LType;
-                dic.LpfList[this.currOut.Name].Hlpf.Bypass = Convert.ToByte(omrow[0]["lbp"].ToString());
-                dic.LpfList[this.currOut.Name].Hlpf.Fc = Convert.ToUInt32(omrow[0]["lfc"].ToString());
+                mess.LpfList[this.currOut.Name].Hlpf.Type = LType;
+                mess.LpfList[this.currOut.Name].Hlpf.Bypass = Convert.ToByte(omrow[0]["lbp"].ToString());
+                mess.LpfList[this.currOut.Name].Hlpf.Fc = Convert.ToUInt32(omrow[0]["lfc"].ToString());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dic.HpfList[this.currOut.Name], 5, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dic.LpfList[this.currOut.Name], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[this.currOut.Name], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[this.currOut.Name], 5, false);
 
                 this.SetLink();
             }
@@ -1583,7 +1583,7 @@ namespace AppClient
                 return;
             }
 
-            var dic = CSysMess.CurDevRow["mess"] as DevMess;
+            var mess = CSysMess.CurDevRow["mess"] as DevMess;
             // Only the current output is cleared here.
             this.currOut.HFc = 0;
             this.currOut.LFc = 0;
@@ -1601,23 +1601,23 @@ namespace AppClient
             amrow[0]["FiledName"] = this.currOut.FiledName;
             amrow[0]["text"] = this.currOut.OutText;
 
-            dic.DelayList[this.currOut.Name].Delay.Unused2 = this.currOut.XSide;
-            dic.DelayList[this.currOut.Name].Delay.Unused1 = this.currOut.ZSite;
-            dic.DelayList[this.currOut.Name].Delay.Unused3 = this.currOut.Spk;
+            mess.DelayList[this.currOut.Name].Delay.Unused2 = this.currOut.XSide;
+            mess.DelayList[this.currOut.Name].Delay.Unused1 = this.currOut.ZSite;
+            mess.DelayList[this.currOut.Name].Delay.Unused3 = this.currOut.Spk;
 
-            DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, dic.DelayList[this.currOut.Name], 5, false);
+            DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[this.currOut.Name], 5, false);
 
             // Both filters are set to bypass, with the HPF at 20 and the LPF at 20000.
-            dic.HpfList[this.currOut.Name].Hlpf.Type = 0;
-            dic.HpfList[this.currOut.Name].Hlpf.Bypass = 1;
-            dic.HpfList[this.currOut.Name].Hlpf.Fc = 20;
+            mess.HpfList[this.currOut.Name].Hlpf.Type = 0;
+            mess.HpfList[this.currOut.Name].Hlpf.Bypass = 1;
+            mess.HpfList[this.currOut.Name].Hlpf.Fc = 20;
 
-            dic.LpfList[this.currOut.Name].Hlpf.Type = 0;
-            dic.LpfList[this.currOut.Name].Hlpf.Bypass = 1;
-            dic.LpfList[this.currOut.Name].Hlpf.Fc = 20000;
+            mess.LpfList[this.currOut.Name].Hlpf.Type = 0;
+            mess.LpfList[this.currOut.Name].Hlpf.Bypass = 1;
+            mess.LpfList[this.currOut.Name].Hlpf.Fc = 20000;
 
-            DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, dic.HpfList[this.currOut.Name], 5, false);
-            DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, dic.LpfList[this.currOut.Name], 5, false);
+            DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[this.currOut.Name], 5, false);
+            DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[this.currOut.Name], 5, false);
 
             var owin = AppCommon.OpenForm["Frm001"] as Frm001;
 
@@ -1633,7 +1633,7 @@ namespace AppClient
         private void outs_Click(object sender, EventArgs e)
         {
             OutSource anow = sender as OutSource;
-            var dic = CSysMess.CurDevRow["mess"] as DevMess;
+            var mess = CSysMess.CurDevRow["mess"] as DevMess;
 
             this.currOut = anow;
 
@@ -1676,8 +1676,8 @@ namespace AppClient
                     var key = oitem.Name + "-" + mitem.OutChannel;
 
                     // Keys are not checked here, so every In-Out pair must exist in MixerList.
-                    oitem.Value = dic.MixerList[key].Mixer.Gain;
-                    oitem.Enabled = dic.MixerList[key].Mixer.Mute == 0;
+                    oitem.Value = mess.MixerList[key].Mixer.Gain;
+                    oitem.Enabled = mess.MixerList[key].Mixer.Mute == 0;
                 }
             }
         }
@@ -2251,7 +2251,7 @@ namespace AppClient
                 foreach (DataRow item1 in typeDt.Rows)
                 {
                     var fc1 = Convert.ToByte(item1["spk"].ToString());
-                    this.SetLimit((ToolStripMenuItem)item, fc1);
+                    this.SetLimit(item, fc1);
                 }
             }
             // 中置
@@ -2294,7 +2294,7 @@ namespace AppClient
                 foreach (DataRow row in typeDt.Rows)
                 {
                     var fc = Convert.ToByte(row["spk"].ToString());
-                    this.SetLimit((ToolStripMenuItem)item, fc);
+                    this.SetLimit(item, fc);
                 }
 
                 // Bands already used on this side by other assigned outputs narrow the choice.
@@ -2308,7 +2308,7 @@ namespace AppClient
                 foreach (DataRow item1 in typeDt.Rows)
                 {
                     var fc1 = Convert.ToByte(item1["spk"].ToString());
-                    this.SetLimit((ToolStripMenuItem)item, fc1);
+                    this.SetLimit(item, fc1);
                 }
             }
         }
@@ -2491,12 +2491,12 @@ namespace AppClient
         {
             // ReadVu stays false for the whole send and is set again afterwards.
             this.ReadVu = false;
-            var dic = CSysMess.CurDevRow["mess"] as DevMess;
+            var mess = CSysMess.CurDevRow["mess"] as DevMess;
 
             // SynchronizingObject is the form, so this handler runs on the UI thread and may touch
             // controls and MixerList.
             DevOperate.FrameBuild.BuildFrame(
-                    CSysMess.CurDevRow, dic.MixerList[this.tm.Channel], 5, false);
+                    CSysMess.CurDevRow, mess.MixerList[this.tm.Channel], 5, false);
 
             // Disabling after the send makes each burst of changes produce one frame.
             this.tm.Enabled = false;

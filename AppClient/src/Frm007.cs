@@ -481,19 +481,18 @@ namespace AppClient
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             DataTable dt = CSysMess.CurDevRow["defdt"] as DataTable;
             int i = 0;
-            DataTable taba = null;
-            taba = CSysMess.DB.ExecSql("select * from OutDef where proid=" + CSysMess.CurDevRow["proid"]);
+            DataTable outDef = CSysMess.DB.ExecSql("select * from OutDef where proid=" + CSysMess.CurDevRow["proid"]);
             foreach (string o_Key0 in mess.DelayList.Keys)
             {
                 // Only delay keys containing "Out" are outputs.
                 if (!o_Key0.Contains("Out"))
                     continue;
-                DataRow[] pwi = taba.Select("mdname='DELAY' and parmname='Unused1' ");
-                DataRow[] ctl = taba.Select("mdname='DELAY' and parmname='Unused2' ");
-                DataRow[] pp = taba.Select("mdname='DELAY' and parmname='Unused3' ");
-                mess.DelayList[o_Key0].Delay.Unused1 = Convert.ToByte(pwi[0][o_Key0].ToString());
-                mess.DelayList[o_Key0].Delay.Unused2 = Convert.ToByte(ctl[0][o_Key0].ToString());
-                mess.DelayList[o_Key0].Delay.Unused3 = Convert.ToByte(pp[0][o_Key0].ToString());
+                DataRow[] siteRows = outDef.Select("mdname='DELAY' and parmname='Unused1' ");
+                DataRow[] sideRows = outDef.Select("mdname='DELAY' and parmname='Unused2' ");
+                DataRow[] spkRows = outDef.Select("mdname='DELAY' and parmname='Unused3' ");
+                mess.DelayList[o_Key0].Delay.Unused1 = Convert.ToByte(siteRows[0][o_Key0].ToString());
+                mess.DelayList[o_Key0].Delay.Unused2 = Convert.ToByte(sideRows[0][o_Key0].ToString());
+                mess.DelayList[o_Key0].Delay.Unused3 = Convert.ToByte(spkRows[0][o_Key0].ToString());
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[o_Key0], 5, false);
                 i++;
                 DataRow[] drs = AppCommon.OutSetDt.Select("chn='" + o_Key0 + "'");

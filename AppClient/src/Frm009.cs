@@ -342,7 +342,7 @@ namespace AppClient
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             object module = tm.HlpfType == "0" ? (object)dm.PeqList[tm.Channel][tm.EqIndex] : Filter(dm, tm.Channel, tm.HlpfType);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, module, (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, module, 5, false);
             // AutoReset is true, so tm stops itself after one send.
             this.tm.Enabled = false;
         }

@@ -20,8 +20,7 @@ namespace AppClient
             InitiParam();
 
             //默认只读模式打开界面
-            Form frm = pnl.Controls[0] as Form;
-            BaseForm fm = frm as BaseForm;
+            BaseForm fm = pnl.Controls[0] as BaseForm;
             fm.ReadVu = true;
         }
  
@@ -43,8 +42,7 @@ namespace AppClient
                 //只读模式打开子窗体
                 if (pnl.Controls.Count > 0)
                 {
-                    Form frm = pnl.Controls[0] as Form;
-                    BaseForm fm = frm as BaseForm;
+                    BaseForm fm = pnl.Controls[0] as BaseForm;
                     fm.ReadVu = _readVu;
                 }
             }
@@ -139,8 +137,7 @@ namespace AppClient
         public void ReadDevVu(bool read)
         {
             if (pnl.Controls.Count == 0) return;
-            Form frm = pnl.Controls[0] as Form;
-            BaseForm fm = frm as BaseForm;
+            BaseForm fm = pnl.Controls[0] as BaseForm;
             fm.ReadVu = read;
         }
         /// <summary>

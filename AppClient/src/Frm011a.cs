@@ -291,8 +291,7 @@ namespace AppClient
             mess.PresetFlag[ArcIndex] = 0;
             // One bit per slot: ArcIndex 3 gives 1 << 3 = 8. Only 0 to 31 give distinct bits, as
             // the shift count is taken mod 32.
-            int len = 1 << ArcIndex;
-            pd.Valid = (uint)len;
+            pd.Valid = 1u << ArcIndex;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, pd, 0x0012, true);
             AppCommon.ShowTips("M0010");
             DialogResult = DialogResult.OK;

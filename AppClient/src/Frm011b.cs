@@ -37,8 +37,8 @@ namespace AppClient
 
         public string FildPath
         {
-            get { return am; }
-            set { am = value; }
+            get { return _fildPath; }
+            set { _fildPath = value; }
         }
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -198,7 +198,7 @@ namespace AppClient
 		}
 
 		#endregion 
-         private string am;
+         private string _fildPath;
 		#region 简易属性
 
 		public string ArcName

@@ -1302,16 +1302,16 @@ namespace AppClient
             // becomes side, so lsw gives site 3, side 0, spk 6.
             if (cItem.Name.Contains("sw"))
             {
-                rows[0]["spk"] = (byte)side;
+                rows[0]["spk"] = side;
                 rows[0]["side"] = Convert.ToByte(cItem.Tag.ToString());
                 currOut.XSide = Convert.ToByte(cItem.Tag.ToString());
-                currOut.Spk = (byte)side;
+                currOut.Spk = side;
             }
             else
             {
                 rows[0]["spk"] = cItem.Tag;
-                rows[0]["side"] = (byte)side;
-                currOut.XSide = (byte)side;
+                rows[0]["side"] = side;
+                currOut.XSide = side;
                 currOut.Spk = Convert.ToByte(cItem.Tag.ToString());
             }
             rows[0]["FiledName"] = cItem.Name;

@@ -554,7 +554,6 @@ namespace AppClient
                                                   if (ProjectRows.Length == 0) return;
                                                   if (ProjectRows[0].RowState == DataRowState.Deleted) return;
                                                   DevMess mess = ProjectRows[0]["mess"] as DevMess;
-                                                  int online = mess.Online ? 1 : 0;
                                                   CSysMess.Connected = mess.Online;
 
                                                   if (!mess.Online)
@@ -764,7 +763,7 @@ namespace AppClient
             catch (Exception ex)
             {
                 // Exceptions are logged so the timer keeps running.
-                LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+                LogHelper.WriteLog(CSysMess.DBConnectString, ex);
             }
         }
         /// <summary>

@@ -30,7 +30,7 @@ namespace AppClient
             // The Access file sits in the data folder beside the executable.
             string ConnectString = AppHelper.DbOpt.GetDBTypeString("", sourcetxt, "", "",
                 AppHelper.DataBaseUseType.DbOle);
-            DevOperate.CSysMess.DBConnecting = ConnectString;
+            DevOperate.CSysMess.DBConnectString = ConnectString;
             DevOperate.CSysMess.DB = new AppHelper.DbOleCtrl(ConnectString);
             // Appending "" turns a null language into an empty string. Doubled quotes keep the
             // value inside the SQL string literal.

@@ -26,11 +26,11 @@ namespace AppClient
         float _value = 0F;
         float _maxValue = 100f;
 
-        Font _largeTextFont = ((Font)(SystemFonts.DefaultFont));
+        Font _largeTextFont = SystemFonts.DefaultFont;
         Color _largeForeColor = Color.FromArgb(196, 211, 218);
 
         Color _titleForeColor = Color.FromArgb(196, 211, 218);
-        Font _titleFont = ((Font)(System.Drawing.SystemFonts.DefaultFont));
+        Font _titleFont = SystemFonts.DefaultFont;
 
         private Image _logo = null;
 

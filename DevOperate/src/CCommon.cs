@@ -72,7 +72,7 @@ namespace DevOperate
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+                LogHelper.WriteLog(CSysMess.DBConnectString, ex);
                 return false;
             }
         }

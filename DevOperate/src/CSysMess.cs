@@ -37,7 +37,7 @@ namespace DevOperate
         #endregion
 
         #region 数据库
-        public static string DBConnecting;
+        public static string DBConnectString;
         public static DbOleCtrl DB;
         /// <summary>
         /// Texts of the current language.

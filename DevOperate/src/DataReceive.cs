@@ -119,7 +119,7 @@ namespace DevOperate
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+                    LogHelper.WriteLog(CSysMess.DBConnectString, ex);
                 }
             }
         }

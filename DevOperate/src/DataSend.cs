@@ -102,7 +102,7 @@ namespace DevOperate
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+                    LogHelper.WriteLog(CSysMess.DBConnectString, ex);
                 }
                 Thread.Sleep(2);
             }

@@ -241,10 +241,8 @@ namespace DevOperate
             dm.ModuleList = InitiMdList(dm);
             // 32 archive slots are created empty, with a matching array of names. Each slot starts
             // as null.
-            DevArchive[] ArchiveMemory = new DevArchive[32];
-            string[] ArchiveNames = new string[ArchiveMemory.Length];
-            dm.Aarhive = ArchiveMemory;
-            dm.ArchiveNames = ArchiveNames;
+            dm.Aarhive = new DevArchive[32];
+            dm.ArchiveNames = new string[dm.Aarhive.Length];
             return dm;
         }
        /// <summary>
@@ -383,7 +381,6 @@ namespace DevOperate
                     outPeqCount = keyPeqs.Length;
                 }
                 string peqGroupKey = "module='PEQ' and chntype='" + peqWt + "'";
-                int keyCount = 0;
                 foreach(DataRow dr in rows)
                 {
                     ProPeq peq = new ProPeq();
@@ -413,7 +410,6 @@ namespace DevOperate
                     // or equal to the row count, an index error is thrown. Any slot that no row
                     // fills stays null.
                     keyPeqs[Convert.ToInt32(dr["xh"].ToString())] = peq;
-                    keyCount++;
                 }
                 peqList.Add(key, keyPeqs);
             }
@@ -612,7 +608,7 @@ namespace DevOperate
             DataRow[] ngRows = mdDt.Select("module='NG'");
             foreach (DataRow dr in ngRows)
             {
-                ProRmsDrc clip = new ProRmsDrc();
+                ProRmsDrc gate = new ProRmsDrc();
                 string wt = "In";
                 if (dr["channel"].ToString().Contains("In"))
                 {
@@ -625,20 +621,20 @@ namespace DevOperate
 
                 string groupKey = "module='NG' and chntype='" + wt + "'";
 
-                clip.DevModule.Index = Convert.ToUInt16(dr["mdindex"].ToString());
+                gate.DevModule.Index = Convert.ToUInt16(dr["mdindex"].ToString());
                 DataRow[] attackRows = defVarDt.Select(groupKey + " and parmname='Attack'");
-                clip.RmsDrc.Attack = Convert.ToUInt32(attackRows[0]["defvalue"].ToString());
+                gate.RmsDrc.Attack = Convert.ToUInt32(attackRows[0]["defvalue"].ToString());
                 DataRow[] holdRows = defVarDt.Select(groupKey + " and parmname='Hold'");
-                clip.RmsDrc.Hold = Convert.ToUInt32(holdRows[0]["defvalue"].ToString());
+                gate.RmsDrc.Hold = Convert.ToUInt32(holdRows[0]["defvalue"].ToString());
                 DataRow[] kneeRows = defVarDt.Select(groupKey + " and parmname='Knee'");
-                clip.RmsDrc.Knee = Convert.ToUInt32(kneeRows[0]["defvalue"].ToString());
+                gate.RmsDrc.Knee = Convert.ToUInt32(kneeRows[0]["defvalue"].ToString());
                 DataRow[] ratioRows = defVarDt.Select(groupKey + " and parmname='Ratio'");
-                clip.RmsDrc.Ratio = (float)Convert.ToDecimal(ratioRows[0]["defvalue"].ToString(), cul);
+                gate.RmsDrc.Ratio = (float)Convert.ToDecimal(ratioRows[0]["defvalue"].ToString(), cul);
                 DataRow[] releaseRows = defVarDt.Select(groupKey + " and parmname='Release'");
-                clip.RmsDrc.Release = Convert.ToUInt32(releaseRows[0]["defvalue"].ToString());
+                gate.RmsDrc.Release = Convert.ToUInt32(releaseRows[0]["defvalue"].ToString());
                 DataRow[] thrdRows = defVarDt.Select(groupKey + " and parmname='Thrd'");
-                clip.RmsDrc.Thrd = (float)Convert.ToDecimal(thrdRows[0]["defvalue"].ToString(), cul);
-                ngList.Add(dr["channel"].ToString(), clip);
+                gate.RmsDrc.Thrd = (float)Convert.ToDecimal(thrdRows[0]["defvalue"].ToString(), cul);
+                ngList.Add(dr["channel"].ToString(), gate);
             }
             return ngList;
         }
@@ -742,7 +738,7 @@ namespace DevOperate
        /// </summary>
         static Dictionary<string, ProInputMode> InlitInMode(DataTable mdDt, DataTable defVarDt)
         {
-            Dictionary<string, ProInputMode> inputModeDt = new Dictionary<string, ProInputMode>();
+            Dictionary<string, ProInputMode> inputModeList = new Dictionary<string, ProInputMode>();
             DataRow[] inputModeRows = mdDt.Select("module='IN_MODE'");
             DataRow[] modeRows = defVarDt.Select("module='IN_MODE' and parmname='Mode'");
             foreach (DataRow dr in inputModeRows)
@@ -750,16 +746,16 @@ namespace DevOperate
                 ProInputMode inputMode = new ProInputMode();
                 inputMode.DevModule.Index = Convert.ToUInt16(dr["mdindex"].ToString());
                 inputMode.InputMode.Mode = Convert.ToUInt32(modeRows[0]["defvalue"].ToString());
-                inputModeDt.Add(dr["channel"].ToString(), inputMode);
+                inputModeList.Add(dr["channel"].ToString(), inputMode);
             }
-            return inputModeDt;
+            return inputModeList;
         }
        /// <summary>
        /// 初始化VU表
        /// </summary>
         static Dictionary<string, ProDspVu> InlitVu(DataTable mdDt, DataTable defVarDt)
         {
-            Dictionary<string, ProDspVu> vuDt = new Dictionary<string, ProDspVu>();
+            Dictionary<string, ProDspVu> vuList = new Dictionary<string, ProDspVu>();
             DataRow[] window = mdDt.Select("module='VU'");
             foreach (DataRow dr in window)
             {
@@ -767,9 +763,9 @@ namespace DevOperate
                 vu.DevModule.Index = Convert.ToUInt16(dr["mdindex"].ToString());
                 // A VU meter starts at a fixed level of -500 and does not read any default row.
                 vu.DspVu.Level = -500; 
-                vuDt.Add(dr["channel"].ToString(), vu);
+                vuList.Add(dr["channel"].ToString(), vu);
             }
-            return vuDt;
+            return vuList;
         }
        /// <summary>
        /// 初始化正旋波
@@ -964,7 +960,6 @@ namespace DevOperate
         static List<string> InitiMdList(DevMess dm)
         {
             
-            List<string> mdNames = new List<string>();
             string[] mds = { "InputGain", "NoiseGate", "InputPeq", "Delay", "X-Over", "OutputGain", "Limiter" };
             // An "InputMode" entry is put first only when the device actually has input-mode
             // modules.
@@ -975,8 +970,7 @@ namespace DevOperate
                     mds = new string[] { "InputMode", "InputGain", "NoiseGate", "InputPeq", "Delay", "X-Over", "OutputGain", "Limiter" };
                 }
             }
-            mdNames = mds.ToList();
-            return mdNames;
+            return mds.ToList();
         }
         #endregion
         /// <summary>

@@ -68,10 +68,10 @@ namespace DevOperate
 
         #region 方法
         /// <summary>
-        /// Builds the frame of function funIndex for a module or command object; the caller queues
+        /// Builds the frame of function funCode for a module or command object; the caller queues
         /// it. The frame keeps its bytes, so later changes to obj do not reach it.
         /// </summary>
-        public static DataFrame BuildFrame(DataRow dr, object obj, ushort funIndex)
+        public static DataFrame BuildFrame(DataRow dr, object obj, ushort funCode)
         {
             MemoryStream body = new MemoryStream();
             BinaryWriter w = new BinaryWriter(body);
@@ -81,7 +81,7 @@ namespace DevOperate
                 w.Write((dr["mess"] as DevMess).PresetIndex);
                 w.Write((byte)(Array.IndexOf(Kinds, pro.GetType()) + 1));
                 w.Write(pro.DevModule.Index);
-                if (funIndex == WriteModule)
+                if (funCode == WriteModule)
                 {
                     Values(pro, w, null);
                 }
@@ -106,16 +106,16 @@ namespace DevOperate
                     w.Write(del.Valid);
                     break;
             }
-            return Frame(dr["guid"].ToString(), Convert.ToUInt16(dr["addr"]), funIndex, body.ToArray());
+            return Frame(dr["guid"].ToString(), Convert.ToUInt16(dr["addr"]), funCode, body.ToArray());
         }
 
         /// <summary>
         /// Builds the frame and queues it for the row's unit. The flag changes nothing: every
         /// frame is sent the same way and answered once.
         /// </summary>
-        public static void BuildFrame(DataRow dr, object obj, ushort funIndex, bool flag)
+        public static void BuildFrame(DataRow dr, object obj, ushort funCode, bool flag)
         {
-            Send(BuildFrame(dr, obj, funIndex));
+            Send(BuildFrame(dr, obj, funCode));
         }
 
         /// <summary>

@@ -92,11 +92,10 @@ namespace AppControl
                 // _maxValue before calling this.
                 tBar.Value = Convert.ToInt32(_value * 100);
                 // Setting Value never raises ValueChanged itself; callers raise it where needed.
-                Control cc = this.Controls["Udtext"];
-                if (cc == null)
+                MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+                if (editor == null)
                     return;
-                MyUpDownText ccc = cc as MyUpDownText;
-                ccc.Value = _value;
+                editor.Value = _value;
             }
         }
 
@@ -222,11 +221,10 @@ namespace AppControl
             lbl_Value.Text = svalue + _unit;
             //改变当前值
             _value = float.Parse(svalue);
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
-                ccc.Value = _value;
+                editor.Value = _value;
             }
             // Raised on every Scroll, even when the rounded value did not change.
             if (ValueChanged != null)
@@ -242,13 +240,12 @@ namespace AppControl
         private void lbl_Value_Click(object sender, EventArgs e)
         {
             Label c=sender as Label;
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
                 c.Visible = false;
-                ccc.Visible = true;
-                ccc.Focus();
+                editor.Visible = true;
+                editor.Focus();
             }
             else
             {
@@ -323,12 +320,11 @@ namespace AppControl
         /// <param name="e"></param>
         protected override void OnLeave(EventArgs e)
         {
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
                 lbl_Value.Visible = true;
-                ccc.Visible = false;
+                editor.Visible = false;
             }
             base.OnLeave(e);
         }
@@ -338,14 +334,13 @@ namespace AppControl
         /// <param name="e"></param>
         protected override void OnLostFocus(EventArgs e)
         {
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
                 lbl_Value.Visible = true;
                 // Here the editor is removed from Controls, whereas OnLeave and the click handlers
                 // only hide it.
-                this.Controls.Remove(ccc);
+                this.Controls.Remove(editor);
             }
             base.OnLostFocus(e);
         }
@@ -356,12 +351,11 @@ namespace AppControl
         /// <param name="e"></param>
         private void c_Click(object sender, EventArgs e)
         {
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
                 lbl_Value.Visible = true;
-                ccc.Visible = false;
+                editor.Visible = false;
             }
         }
         /// <summary>
@@ -370,12 +364,11 @@ namespace AppControl
         /// <param name="e"></param>
         protected override void OnClick(EventArgs e)
         {
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
                 lbl_Value.Visible = true;
-                ccc.Visible = false;
+                editor.Visible = false;
             }
             base.OnClick(e);
         }
@@ -414,11 +407,10 @@ namespace AppControl
             lbl_Value.Text = svalue + _unit;
             //改变当前值
             _value = float.Parse(svalue);
-            Control cc = this.Controls["Udtext"];
-            if (cc != null)
+            MyUpDownText editor = this.Controls["Udtext"] as MyUpDownText;
+            if (editor != null)
             {
-                MyUpDownText ccc = cc as MyUpDownText;
-                ccc.Value = _value;
+                editor.Value = _value;
             }
             // Fires only when the rounded value changed, so turning the wheel at a limit raises
             // nothing.
@@ -526,8 +518,7 @@ namespace AppControl
         /// <returns></returns>
         public string GetLableText()
         {
-            string w = "";
-            return w;
+            return "";
         }
         /// <summary>
         /// 设置数码管控件的嵌套控件的Text
