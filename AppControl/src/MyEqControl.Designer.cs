@@ -258,7 +258,7 @@ namespace AppControl
         /// <summary>
         /// 定义控件类型
         /// </summary>
-        public enum ValueType
+        public enum EqParam
         {
             /// <summary>
             /// 字符
@@ -493,12 +493,12 @@ namespace AppControl
                 this._eqIndex = value;
             }
         }
-        private ValueType _changeValue;
+        private EqParam _changeValue;
         /// <summary>
         /// 指示最后一次改变的是哪个值
         /// </summary>
-        [Category("附加属性"), DefaultValue(typeof(ValueType)), Description("指示最后一次改变的是哪个值")]
-        public ValueType ChangeValue
+        [Category("附加属性"), DefaultValue(typeof(EqParam)), Description("指示最后一次改变的是哪个值")]
+        public EqParam ChangeValue
         {
             get
             {
@@ -946,7 +946,7 @@ namespace AppControl
                 }
                 this.txt_Gain.Enabled = true;
             }
-            this._changeValue = ValueType.Type;
+            this._changeValue = EqParam.Type;
             if (this.TypeValueChangedEvent != null)
             {
                 this.TypeValueChangedEvent(this, e);
@@ -963,7 +963,7 @@ namespace AppControl
             if (curQValue == oldQValue)
                 return;
             this.txt_Q.Value = float.Parse(this.cob_SlvQ.Text, System.Globalization.CultureInfo.InvariantCulture);
-            this._changeValue = ValueType.Q;
+            this._changeValue = EqParam.Q;
             if (this.QValueChangedEvent != null)
             {
                 this.QValueChangedEvent(this, e);
@@ -1006,7 +1006,7 @@ namespace AppControl
         }
         private void txt_Freq_ValueChanged(object sender, EventArgs e)
         {
-            this._changeValue = ValueType.Freq;
+            this._changeValue = EqParam.Freq;
             if (this.FreqValueChangedEvent != null)
             {
                 this.FreqValueChangedEvent(this, e);
@@ -1049,7 +1049,7 @@ namespace AppControl
         }
         private void txt_Q_ValueChanged(object sender, EventArgs e)
         {
-            this._changeValue = ValueType.Q;
+            this._changeValue = EqParam.Q;
             if (this.QValueChangedEvent != null)
             {
                 this.QValueChangedEvent(this, e);
@@ -1092,7 +1092,7 @@ namespace AppControl
         }
         private void txt_Gain_ValueChanged(object sender, EventArgs e)
         {
-            this._changeValue = ValueType.Gain;
+            this._changeValue = EqParam.Gain;
             if (this.GainValueChangedEvent != null)
             {
                 this.GainValueChangedEvent(this, e);
@@ -1143,7 +1143,7 @@ namespace AppControl
             {
                 this.ByPassValue = 1;
             }
-            this._changeValue = ValueType.ByPass;
+            this._changeValue = EqParam.ByPass;
             if (this.ByPassButtonClickEvent != null)
             {
                 this.ByPassButtonClickEvent(this, e);
@@ -1164,16 +1164,16 @@ namespace AppControl
             switch (con.Name)
             {
                 case "txt_Freq":
-                    this._changeValue = ValueType.Freq;
+                    this._changeValue = EqParam.Freq;
                     break;
                 case "txt_Q":
-                    this._changeValue = ValueType.Q;
+                    this._changeValue = EqParam.Q;
                     break;
                 case "txt_Gain":
-                    this._changeValue = ValueType.Gain;
+                    this._changeValue = EqParam.Gain;
                     break;
                 case "cob_Type":
-                    this._changeValue = ValueType.Type;
+                    this._changeValue = EqParam.Type;
                     break;
             }
             this._isKeyPress = true;

@@ -986,7 +986,7 @@ namespace DevOperate
             float mvLoca = value;
             while (true)
             {
-                // Converts the gain to an integer step of 20000 / (value * ln 10), then 937
+                // Converts the gain to an integer step of 20000 / (value * ln 10), then the next line
                 // converts that step back. For value 10 the step is round(20000 / 23.026) = 869,
                 // and 20000 / (869 * 2.3026) rounds back to 10. The step is always rounded, so
                 // large values map back to a nearby but different whole number.
