@@ -251,12 +251,7 @@ namespace AppControl
 				{
 					if (_items[i].Name==value)
 					{
-						_selectedName =  value;
-						_selectedIndex =i ;
-						_selectedItem = _items[i];
-						for (int j = 0; j < _items.Count; j++)
-							_items[j].IsSelect = (j == i);
-						Invalidate(false);
+						SelectedIndex = i;
 						return;
 					}
 				}
