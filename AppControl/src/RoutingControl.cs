@@ -387,10 +387,10 @@ namespace AppControl
         {
             try
             {
-                // Null or empty input keeps the current text. Text is shown as given, not parsed
-                // from the Name|Text form.
+                // Null or empty input keeps the current text. The text is what follows the
+                // "<label name>|" that GetLableText writes; input without it is shown as given.
                 if (string.IsNullOrEmpty(NameAndTexts)) return;
-                lbl_Output.Text = NameAndTexts;
+                lbl_Output.Text = NameAndTexts.Substring(NameAndTexts.IndexOf('|') + 1);
             }
             catch
             {
