@@ -52,8 +52,8 @@ namespace AppClient
             this.tBar.IndentWidth = 0;
             this.tBar.LargeChange = 1;
             this.tBar.Location = new System.Drawing.Point(7, 30);
-            this.tBar.Maximum = 10;
-            this.tBar.Minimum = 1;
+            this.tBar.Maximum = 9;
+            this.tBar.Minimum = 0;
             this.tBar.Name = "tBar";
             this.tBar.NormalImage = ((System.Drawing.Image)(resources.GetObject("tBar.NormalImage")));
             this.tBar.Orientation = System.Windows.Forms.Orientation.Vertical;
@@ -70,7 +70,7 @@ namespace AppClient
             this.tBar.TrackInnerBorder = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
             this.tBar.TrackLineColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(93)))), ((int)(((byte)(90)))));
             this.tBar.TrackLineHeight = 3;
-            this.tBar.Value = 1;
+            this.tBar.Value = 0;
             // 
             // lbl_Value
             // 

@@ -30,8 +30,8 @@ namespace AppClient
             lbl_Text.Click += new EventHandler(c_Click);
             tBar.MouseWheel += new MouseEventHandler(tBar_MouseWheel);
 
-            // The default list is 1 to 10. It is filled directly, so the setter's sort and slider
-            // range are not applied.
+            // The default list is 1 to 10. It is filled directly, so the setter's sort is not
+            // applied; the designer's slider range 0 to 9 is the list's indexes.
             for (int i = 1; i <= 10; i++)
             {
                 _valueList.Add((float)i);
