@@ -73,6 +73,20 @@ public class EqPageTests
                 Click(Find(page, "pnl_Eq").Controls.OfType<EqPoint>().Single(p => p.EqIndex == 0));
                 Spin(gain, 4);
             });
+            Form refusal = null;
+            OnPresetDialog(d =>
+            {
+                _app.Answering(name =>
+                {
+                    name.Controls.Find("txt_name", true)[0].Text = "EqTest A/B";
+                    _app.Answering(box => { refusal = box; box.DialogResult = DialogResult.OK; });
+                    Press(name, "btn_Ok");
+                    Press(name, "btn_Close");
+                });
+                Press(d, "btn_Store");
+                Press(d, "btn_Close");
+            });
+            Assert.NotNull(refusal);
             OnPresetDialog(d =>
             {
                 OnNameDialog("EqTest", () => _app.Answering(ok => ok.DialogResult = DialogResult.OK));

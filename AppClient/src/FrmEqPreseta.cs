@@ -88,6 +88,15 @@ namespace AppClient
             // the device preset arrays at PresetIndex.
             if (CSysMess.ProMode == 0)
             {
+                // The name becomes the file name, so a character that a file name cannot hold,
+                // such as a path separator, is refused and the file stays in the presets folder.
+                if (txt_name.Text.IndexOfAny("\\/:*?\"<>|".ToCharArray()) >= 0)
+                {
+                    msg = LanguageHelper.AppLanguage == LanguageHelper.Language.ch ? "名称不能包含 \\ / : * ? \" < > |" : "The name cannot contain \\ / : * ? \" < > |";
+                    caption = LanguageHelper.AppLanguage == LanguageHelper.Language.ch ? "提示" : "Tips";
+                    MyMessageBox.Show(msg, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 Boolean isSuccess = false;
                 string oldPath = SavePath;
                 DevEqPreset preSet = new DevEqPreset();
