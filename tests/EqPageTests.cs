@@ -120,6 +120,44 @@ public class EqPageTests
     }
 
     [Fact]
+    public void Preset_OfAModelChosenOffline_IsStoredAndListed()
+    {
+        if (_app.Ui(() => CSysMess.Connected))
+        {
+            _app.Answering(d => d.DialogResult = DialogResult.Yes);
+            _app.Press("btn_Connect");
+        }
+        _app.Press("btn_Advance");
+        _app.Ui(() => ((MyImageButton)Find(_app.Page, "btn_Dev")).PerformClick());
+        _app.PickMenu("16911107");
+        _app.Press("btn_PEQ");
+        string dir = Path.Combine(Application.StartupPath, "EQPresets");
+        string listed = null;
+        try
+        {
+            OnPresetDialog(d =>
+            {
+                OnNameDialog("EqTest", () => _app.Answering(ok => ok.DialogResult = DialogResult.OK));
+                Press(d, "btn_Store");
+                Press(d, "btn_Close");
+            });
+            OnPresetDialog(d =>
+            {
+                listed = ((ListView)d.Controls.Find("lv", true)[0]).Items[0].Text;
+                Press(d, "btn_Close");
+            });
+        }
+        finally
+        {
+            foreach (string file in Directory.GetFiles(dir, "EqTest*"))
+            {
+                File.Delete(file);
+            }
+        }
+        Assert.Equal("1:EqTest", listed);
+    }
+
+    [Fact]
     public void CopyOneOutput_PasteToAnother_TheUnitHoldsThePastedFilters()
     {
         Control page = OutputPage();

@@ -92,8 +92,8 @@ namespace AppClient
                             continue;
                         data = CCommon.ReadEqPreset(na);
                         // Files saved for a different product id are skipped even when the name
-                        // matches.
-                        if (data.ProId != w.DevInf.ProId)
+                        // matches. The row's product id is set before any unit has answered.
+                        if (data.ProId != Convert.ToUInt32(DevRow["proid"].ToString()))
                             continue;
                         // InOrOut 1 skips output channels and 2 skips input channels. Any other
                         // value is listed on both.

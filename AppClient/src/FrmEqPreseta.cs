@@ -116,7 +116,8 @@ namespace AppClient
                         preSet = CCommon.ReadEqPreset(SavePath);
                     }
                     preSet.Index = PresetIndex;
-                    preSet.ProId = mess.DevInf.ProId;
+                    // The row's product id, which is set before any unit has answered.
+                    preSet.ProId = Convert.ToUInt32(devRow["proid"].ToString());
                     preSet.Unit = devRow["unit"].ToString();
                     // Input channels keep only their PEQ bands with InOrOut 1. Output channels
                     // also keep high-pass and low-pass settings with InOrOut 2. PeqList for the
