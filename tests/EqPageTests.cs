@@ -112,10 +112,7 @@ public class EqPageTests
         }
         finally
         {
-            foreach (string file in Directory.GetFiles(dir, "EqTest*"))
-            {
-                File.Delete(file);
-            }
+            DeleteStored(dir);
         }
     }
 
@@ -149,10 +146,7 @@ public class EqPageTests
         }
         finally
         {
-            foreach (string file in Directory.GetFiles(dir, "EqTest*"))
-            {
-                File.Delete(file);
-            }
+            DeleteStored(dir);
         }
         Assert.Equal("1:EqTest", listed);
     }
@@ -224,6 +218,17 @@ public class EqPageTests
             then();
             Press(d, "btn_Ok");
         });
+    }
+
+    /// <summary>
+    /// Deletes the preset files that the tests stored.
+    /// </summary>
+    private static void DeleteStored(string dir)
+    {
+        foreach (string file in Directory.GetFiles(dir, "EqTest*"))
+        {
+            File.Delete(file);
+        }
     }
 
     private static string[] Names(string dir)
